@@ -1,0 +1,133 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+/// <summary>
+/// Color table for the tool strip renderer. Hover, selected border and menu highlight share one
+/// light blue, and pressed buttons use a paler blue, so gradients render as flat fills.
+/// </summary>
+internal sealed class BlueColorTable : ProfessionalColorTable
+{
+    #region properties
+
+    public override Color ButtonSelectedGradientBegin
+    {
+        get
+        {
+            return Color.FromArgb(109, 158, 199);
+        }
+    }
+
+    public override Color ButtonSelectedGradientMiddle
+    {
+        get
+        {
+            return Color.FromArgb(109, 158, 199);
+        }
+    }
+
+    public override Color ButtonSelectedGradientEnd
+    {
+        get
+        {
+            return Color.FromArgb(109, 158, 199);
+        }
+    }
+
+    public override Color ButtonSelectedBorder
+    {
+        get
+        {
+            return Color.FromArgb(109, 158, 199);
+        }
+    }
+
+    public override Color ButtonPressedGradientBegin
+    {
+        get
+        {
+            return Color.FromArgb(158, 191, 218);
+        }
+    }
+
+    public override Color ButtonPressedGradientEnd
+    {
+        get
+        {
+            return Color.FromArgb(158, 191, 218);
+        }
+    }
+
+    public override Color ToolStripDropDownBackground
+    {
+        get
+        {
+            return Color.SteelBlue;
+        }
+    }
+
+    /// <summary>
+    /// Menu highlight reuses the button hover color, so changing ButtonSelectedBorder also recolors
+    /// menu items.
+    /// </summary>
+    public override Color MenuItemSelected
+    {
+        get
+        {
+            return ButtonSelectedBorder;
+        }
+    }
+
+    public override Color MenuItemBorder
+    {
+        get
+        {
+            return ButtonSelectedBorder;
+        }
+    }
+
+    public override Color MenuItemPressedGradientBegin
+    {
+        get
+        {
+            return Color.SteelBlue;
+        }
+    }
+
+    public override Color MenuItemPressedGradientMiddle
+    {
+        get
+        {
+            return Color.SteelBlue;
+        }
+    }
+
+    public override Color MenuItemPressedGradientEnd
+    {
+        get
+        {
+            return Color.SteelBlue;
+        }
+    }
+
+    /// <summary>
+    /// Both separator lines use the same near-white, so separators show as one flat line instead of
+    /// an etched pair.
+    /// </summary>
+    public override Color SeparatorDark
+    {
+        get
+        {
+            return Color.FromArgb(248, 248, 248);
+        }
+    }
+
+    public override Color SeparatorLight
+    {
+        get
+        {
+            return Color.FromArgb(248, 248, 248);
+        }
+    }
+
+    #endregion
+}

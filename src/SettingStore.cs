@@ -1,0 +1,73 @@
+/// <summary>
+/// Reads and writes typed values under one fixed section. Release must not be followed by any other
+/// call, because the provider is cleared.
+/// </summary>
+internal sealed class SettingStore
+{
+    private string section;
+    private SettingsProvider settings;
+    private AppContext session;
+    public SettingStore(AppContext session, string section)
+    {
+        SetSession(session);
+        this.section = section;
+        settings = new SettingsProvider(GetSession().axg(), true);
+    }
+
+    public AppContext GetSession()
+    {
+        return session;
+    }
+
+    public void SetSession(AppContext value)
+    {
+        session = value;
+    }
+
+    /// <summary>
+    /// The cast must match kind or it throws InvalidCastException; an unknown kind writes nothing.
+    /// </summary>
+    public void SetValue(string key, ValueKind kind, object value)
+    {
+        switch (kind)
+        {
+            case ValueKind.Bool:
+                settings.jx(section, key, (bool)value, true);
+                break;
+            case ValueKind.Int:
+                settings.jx(section, key, (int)value, true);
+                break;
+            case ValueKind.String:
+                settings.jx(section, key, (string)value, true);
+                break;
+        }
+    }
+
+    /// <summary>
+    /// Returns null for an unknown kind. defaultValue must have the type named by kind, and a null
+    /// default fails the bool and int casts.
+    /// </summary>
+    public object GetValue(string key, ValueKind kind, object defaultValue)
+    {
+        object result = null;
+        switch (kind)
+        {
+            case ValueKind.Bool:
+                result = settings.jx(section, key, (bool)defaultValue);
+                break;
+            case ValueKind.Int:
+                result = settings.jx(section, key, (int)defaultValue);
+                break;
+            case ValueKind.String:
+                result = settings.jx(section, key, (string)defaultValue);
+                break;
+        }
+        return result;
+    }
+
+    public void Release()
+    {
+        settings.jy();
+        settings = null;
+    }
+}

@@ -1,0 +1,4 @@
+/// <summary>
+/// Work that takes no arguments and returns no value.
+/// </summary>
+internal delegate void WorkCallback();
