@@ -93,6 +93,21 @@ internal sealed class AppContext2 : SyncTaskBase
         return result;
     }
 
+    bool SyncTaskBase.ShowIn(Control parent)
+    {
+        return this.EmbedProgressForm(parent);
+    }
+
+    void SyncTaskBase.SetStatusText(string value)
+    {
+        this.StatusText = value;
+    }
+
+    void SyncTaskBase.SetCancelled(bool value)
+    {
+        this.IsBusy = value;
+    }
+
     /// <summary>
     /// This calls axf(true), and Run calls axf(false) before it begins. The form is disposed and
     /// the field cleared, so calling this a second time does nothing more.
@@ -679,23 +694,23 @@ internal sealed class AppContext2 : SyncTaskBase
                 }
                 // Only records whose status is not Ok get a row. Each row receives a new Guid, so
                 // the same record found by two steps shows up twice.
-                RowStatus status = this.GetRowStatus(code, reader.bal(keyColumn).ble(), reader.bal(amountColumn).bld());
+                RowStatus status = this.GetRowStatus(code, reader.bal(keyColumn).AsString(), reader.bal(amountColumn).AsDecimal());
                 if (status != RowStatus.Ok)
                 {
                     DataRow row = table.NewRow();
                     row[ResourceStrings.ye(1574679618)] = Guid.NewGuid();
-                    row[ResourceStrings.ye(1574668051)] = reader.bal(keyColumn).ble();
-                    row[ResourceStrings.ye(1574667946)] = reader.bal(numberColumn).blb();
-                    row[ResourceStrings.ye(1574682901)] = reader.bal(dateColumn).blg();
+                    row[ResourceStrings.ye(1574668051)] = reader.bal(keyColumn).AsString();
+                    row[ResourceStrings.ye(1574667946)] = reader.bal(numberColumn).AsInt();
+                    row[ResourceStrings.ye(1574682901)] = reader.bal(dateColumn).AsDate();
                     // When the step has no reference column, the cell gets an empty string instead
                     // of a read, so the column is never null for such steps.
-                    row[ResourceStrings.ye(1574649484)] = string.IsNullOrEmpty(referenceColumn) ? string.Empty : reader.bal(referenceColumn).ble();
-                    row[ResourceStrings.ye(1574682957)] = reader.bal(nameColumn).ble();
-                    row[ResourceStrings.ye(1574682888)] = reader.bal(amountColumn).bld();
-                    row[ResourceStrings.ye(1574667653)] = reader.bal(userColumn).ble();
+                    row[ResourceStrings.ye(1574649484)] = string.IsNullOrEmpty(referenceColumn) ? string.Empty : reader.bal(referenceColumn).AsString();
+                    row[ResourceStrings.ye(1574682957)] = reader.bal(nameColumn).AsString();
+                    row[ResourceStrings.ye(1574682888)] = reader.bal(amountColumn).AsDecimal();
+                    row[ResourceStrings.ye(1574667653)] = reader.bal(userColumn).AsString();
                     row[ResourceStrings.ye(1574649503)] = description;
                     row[ResourceStrings.ye(1574649590)] = (int)status;
-                    row[ResourceStrings.ye(1574683201)] = reader.bal(groupColumn).ble();
+                    row[ResourceStrings.ye(1574683201)] = reader.bal(groupColumn).AsString();
                     row[ResourceStrings.ye(1574649543)] = code;
                     table.Rows.Add(row);
                 }
@@ -736,26 +751,26 @@ internal sealed class AppContext2 : SyncTaskBase
             // count.
             do
             {
-                if (this.Rules.IsSaved() && reader.bal(ResourceStrings.ye(1574668172)).blg() < this.Rules.LastRun().Date)
+                if (this.Rules.IsSaved() && reader.bal(ResourceStrings.ye(1574668172)).AsDate() < this.Rules.LastRun().Date)
                 {
                     continue;
                 }
                 // A state mismatch is set only while the status is still Ok. It never replaces an
                 // amount mismatch, but an amount mismatch found later replaces it.
-                if (reader.bal(ResourceStrings.ye(1574649461)).ble() != ResourceStrings.ye(1574683630) && status == RowStatus.Ok)
+                if (reader.bal(ResourceStrings.ye(1574649461)).AsString() != ResourceStrings.ye(1574683630) && status == RowStatus.Ok)
                 {
                     status = RowStatus.StateMismatch;
                 }
                 // This is an exact decimal comparison. For example, 10.00 and 10.0 count as equal,
                 // because decimal equality ignores the scale.
-                if (reader.bal(ResourceStrings.ye(1574649415)).bld() != amount)
+                if (reader.bal(ResourceStrings.ye(1574649415)).AsDecimal() != amount)
                 {
                     status = RowStatus.AmountMismatch;
                 }
                 // Last state and last user hold the values of the last history row not skipped, so
                 // they depend on the order the query returns rows in.
-                lastState = reader.bal(ResourceStrings.ye(1574649461)).ble();
-                lastUser = reader.bal(ResourceStrings.ye(1574649426)).ble();
+                lastState = reader.bal(ResourceStrings.ye(1574649461)).AsString();
+                lastUser = reader.bal(ResourceStrings.ye(1574649426)).AsString();
             }
             while (reader.bal());
         }

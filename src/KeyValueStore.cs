@@ -28,7 +28,7 @@ internal sealed class KeyValueStore
 		if (index != -1)
 		{
 			result = this.entries[index].ToString();
-			result = result.Substring(key.Length + 1);
+			result = result.Substring(key.Length + ResourceStrings.ye(1574674944).Length);
 		}
 		return result;
 	}

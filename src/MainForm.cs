@@ -64,21 +64,21 @@ internal sealed class MainForm : Form
         //
         // Funcoes botões opções
         //
-        printButton = (ToolStripButton)GetContext().Context().bno().Items.Find(ResourceStrings.ye(1574666310), false)[0];
+        printButton = (ToolStripButton)GetContext().Context.GetMainMenuStrip().Items.Find(ResourceStrings.ye(1574666310), false)[0];
         printButton.Text = ResourceStrings.ye(1574644945);
         printButton.Visible = true;
         printButton.Click += OnPrintClick;
 
-        openButton = (ToolStripButton)GetContext().Context().bno().Items.Find(ResourceStrings.ye(1574682874), false)[0];
+        openButton = (ToolStripButton)GetContext().Context.GetMainMenuStrip().Items.Find(ResourceStrings.ye(1574682874), false)[0];
         openButton.Text = ResourceStrings.ye(1574644774);
         openButton.Visible = true;
         openButton.Click += OnOpenClick;
 
         headerLabel.Text = ResourceStrings.ye(1574644737);
         // The date range is appended to the header only when the rules object allows it.
-        if (GetContext().Rules().tc())
+        if (GetContext().Rules.ShowTrend())
         {
-            headerLabel.Text += string.Format(ResourceStrings.ye(1574644802), GetContext().Rules().bhp().ToShortDateString(), GetContext().Rules().bhq().ToShortDateString());
+            headerLabel.Text += string.Format(ResourceStrings.ye(1574644802), GetContext().Rules.StartDate().ToShortDateString(), GetContext().Rules.EndDate().ToShortDateString());
         }
         grid.InterlockingSignal = ResourceStrings.ye(1574667083);
         grid.SetGridSimpleColors();
@@ -101,7 +101,7 @@ internal sealed class MainForm : Form
         grid.AddColumn(ResourceStrings.ye(1574682957), ResourceStrings.ye(1574645136), true, 250);
         // This column is right-aligned and its header text is built with a format string from the
         // context, unlike the plain columns.
-        grid.AddColumn(ResourceStrings.ye(1574682888), string.Format(ResourceStrings.ye(1574645222), GetContext().Context().bns().ayy()), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, ResourceStrings.ye(1574649714), true, 120);
+        grid.AddColumn(ResourceStrings.ye(1574682888), string.Format(ResourceStrings.ye(1574645222), GetContext().Context.bns().ayy()), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, ResourceStrings.ye(1574649714), true, 120);
         grid.AddColumn(ResourceStrings.ye(1574667653), ResourceStrings.ye(1574667653), true, 250);
         grid.AddColumn(ResourceStrings.ye(1574649503), ResourceStrings.ye(1574645201), true, 140);
         grid.AddColumn(ResourceStrings.ye(1574683201), ResourceStrings.ye(1574683201), true, 140);
@@ -120,14 +120,14 @@ internal sealed class MainForm : Form
         //
         bindingSource = new BindingSource
         {
-            DataSource = GetContext().Data().Tables[ResourceStrings.ye(1574682942)]
+            DataSource = GetContext().Data.Tables[ResourceStrings.ye(1574682942)]
         };
         grid.dgwMain.DataSource = bindingSource;
         // The three counts run the same filter with status 1, 2 and 3, matching the approved,
         // cancelled and converted legend labels. Each Select scans the whole table.
-        var approvedCount = GetContext().Data().Tables[ResourceStrings.ye(1574682942)].Select(string.Format(ResourceStrings.ye(1574644993), 1)).Length;
-        var canceledCount = GetContext().Data().Tables[ResourceStrings.ye(1574682942)].Select(string.Format(ResourceStrings.ye(1574644993), 2)).Length;
-        var convertedCount = GetContext().Data().Tables[ResourceStrings.ye(1574682942)].Select(string.Format(ResourceStrings.ye(1574644993), 3)).Length;
+        var approvedCount = GetContext().Data.Tables[ResourceStrings.ye(1574682942)].Select(string.Format(ResourceStrings.ye(1574644993), 1)).Length;
+        var canceledCount = GetContext().Data.Tables[ResourceStrings.ye(1574682942)].Select(string.Format(ResourceStrings.ye(1574644993), 2)).Length;
+        var convertedCount = GetContext().Data.Tables[ResourceStrings.ye(1574682942)].Select(string.Format(ResourceStrings.ye(1574644993), 3)).Length;
 
         approvedCountLabel.Text = approvedCount.ToString();
         canceledCountLabel.Text = canceledCount.ToString();
@@ -135,7 +135,7 @@ internal sealed class MainForm : Form
 
         // With no rows the empty banner replaces the legend and both toolbar buttons are hidden,
         // not just disabled.
-        var blnVisible = GetContext().Data().Tables[ResourceStrings.ye(1574682942)].Rows.Count > 0;
+        var blnVisible = GetContext().Data.Tables[ResourceStrings.ye(1574682942)].Rows.Count > 0;
         emptyPanel.Visible = !blnVisible;
         legendPanel.Visible = blnVisible;
         printButton.Visible = blnVisible;
@@ -207,22 +207,22 @@ internal sealed class MainForm : Form
     private void PrintReport()
     {
         Cursor = Cursors.WaitCursor;
-        var objEx = new DataSetBuilder(GetContext().Context());
-        var ds = objEx.bie();
+        var objEx = new DataSetBuilder(GetContext().Context);
+        var ds = objEx.Init();
         // Exports the bound view, so the report holds only the rows that are filtered and sorted
         // on screen.
-        var dtb = objEx.xu(bindingSource, ResourceStrings.ye(1574682942), false, null, null);
+        var dtb = objEx.getTable(bindingSource, ResourceStrings.ye(1574682942), false, null, null);
         ds.Tables.Add(dtb);
-        var objF = new ReportViewer(2, ds, GetContext().Context().bnp(), GetContext().Context().axh(), true);
+        var objF = new ReportViewer(2, ds, GetContext().Context.GetReportPath(), GetContext().Context.GetLanguage(), true);
         // The same flag turns these three options off and the fourth on.
-        objF.of(!GetContext().Context().bnq());
-        objF.og(!GetContext().Context().bnq());
-        objF.oh(!GetContext().Context().bnq());
-        objF.oo(true);
-        objF.op(true);
-        objF.oq(true);
-        objF.oe(GetContext().Context().bnq());
-        objF.ow();
+        objF.SetPrintEnabled(!GetContext().Context.IsRestricted());
+        objF.SetExportEnabled(!GetContext().Context.IsRestricted());
+        objF.SetDesignEnabled(!GetContext().Context.IsRestricted());
+        objF.SetShowToolbar(true);
+        objF.SetShowStatusBar(true);
+        objF.SetShowZoom(true);
+        objF.SetRestricted(GetContext().Context.IsRestricted());
+        objF.ShowReport();
         Cursor = Cursors.Default;
     }
 
@@ -237,7 +237,7 @@ internal sealed class MainForm : Form
         // Current is null when the view is empty; the buttons are disabled then, but this cast
         // would throw.
         var row = ((DataRowView)bindingSource.Current).Row;
-        var objf = new GridDataSource(GetContext().Context(), row[ResourceStrings.ye(1574649543)].ToString(), row[ResourceStrings.ye(1574668051)].ToString());
+        var objf = new GridDataSource(GetContext().Context, row[ResourceStrings.ye(1574649543)].ToString(), row[ResourceStrings.ye(1574668051)].ToString());
         objf.bjk();
         Cursor = Cursors.Default;
     }

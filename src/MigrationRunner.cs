@@ -526,7 +526,7 @@ internal sealed class MigrationRunner : SyncTaskBase
 			DataCommand top = QueryExecutor.ajb(this.GetContext().bns().bop(), table, command, null, parameters, 0, 1);
 			if (top != null)
 			{
-				topId = top.bal(idColumn).blb();
+				topId = top.bal(idColumn).AsInt();
 			}
 			command.gw();
 			QueryExecutor.ParamBuilder.ajc(ref command, true, new string[]
@@ -540,8 +540,8 @@ internal sealed class MigrationRunner : SyncTaskBase
 				// returns false.
 				while (true)
 				{
-					id = reader.bal(idColumn).blb();
-					name = reader.bal(nameColumn).ble();
+					id = reader.bal(idColumn).AsInt();
+					name = reader.bal(nameColumn).AsString();
 					// An id already matched by this Select is not collected again.
 					if (dataTable.Select(string.Format(ResourceStrings.ye(1574694950), id)).Length <= 0)
 					{

@@ -75,7 +75,7 @@ internal sealed class OptionsForm : Form
 		{
 			if (!(chkPreviousMonth.Checked || chkThisMonth.Checked || chkPreviousQuarter.Checked || chkThisQuarter.Checked || chkYearBeforeLast.Checked || chkPreviousYear.Checked || chkThisYear.Checked || chkLast364Days.Checked))
 			{
-                GetSettings().GetSession().boe("Выберите хотя бы один вариант даты");
+                GetSettings().GetSession().ShowWarning("Выберите хотя бы один вариант даты");
                 return false;
 			}
 		}
@@ -92,7 +92,7 @@ internal sealed class OptionsForm : Form
         
         foreach(DataRow row in GetSettings().GetResultTable().Rows)
         {
-            if((Boolean)row["deleted"])
+            if((Boolean)row[ResourceStrings.ye(1574697641)])
             {
                 continue;
             }
@@ -101,7 +101,7 @@ internal sealed class OptionsForm : Form
             {
                 GetSettings().SetOptionText((GetSettings().GetOptionText() + ", "));
             }
-            GetSettings().SetOptionText((GetSettings().GetOptionText() + (row["Productname"].ToString())));
+            GetSettings().SetOptionText((GetSettings().GetOptionText() + (row[ResourceStrings.ye(1574697692)].ToString())));
         }	
 
 		return true;

@@ -89,7 +89,7 @@ internal sealed class OptionsForm2:Form
             // option alone is enough.
             if(!option2CheckBox.Checked&&!option3CheckBox.Checked&&!option4CheckBox.Checked&&!option5CheckBox.Checked&&!option6CheckBox.Checked&&!option7CheckBox.Checked&&!option8CheckBox.Checked&&!option9CheckBox.Checked)
             {
-                GetSettings().hk().boe(ResourceStrings.ye(1574642070));
+                GetSettings().hk().ShowWarning(ResourceStrings.ye(1574642070));
                 return result;
             }
         }

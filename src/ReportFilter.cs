@@ -435,41 +435,41 @@ internal sealed class ReportFilter
         // Each (bool) or (int) cast throws InvalidCastException if the object returned is not of
         // that exact boxed type. The ValueKind passed must therefore match what was saved under
         // the same key.
-        this.SetIncludeTotals((bool)this.Host().GetSettings().GetValue(ResourceStrings.GetString(1574647943u), ValueKind.Boolean, true));
-        this.SetIncludeDetails((bool)this.Host().GetSettings().GetValue(ResourceStrings.GetString(1574648050u), ValueKind.Boolean, true));
-        this.SetIncludeNotes((bool)this.Host().GetSettings().GetValue(ResourceStrings.GetString(1574648026u), ValueKind.Boolean, true));
-        this.SetIncludeHeader((bool)this.Host().GetSettings().GetValue(ResourceStrings.GetString(1574647808u), ValueKind.Boolean, true));
-        this.SetIncludeFooter((bool)this.Host().GetSettings().GetValue(ResourceStrings.GetString(1574647917u), ValueKind.Boolean, true));
-        this.SetGroupByDate((bool)this.Host().GetSettings().GetValue(ResourceStrings.GetString(1574648226u), ValueKind.Boolean, true));
-        this.SetSortAscending((bool)this.Host().GetSettings().GetValue(ResourceStrings.GetString(1574648209u), ValueKind.Boolean, true));
-        this.SetShowZeroRows((bool)this.Host().GetSettings().GetValue(ResourceStrings.GetString(1574648262u), ValueKind.Boolean, true));
-        this.SetShowPercentages((bool)this.Host().GetSettings().GetValue(ResourceStrings.GetString(1574648109u), ValueKind.Boolean, true));
-        this.SetShowCharts((bool)this.Host().GetSettings().GetValue(ResourceStrings.GetString(1574648091u), ValueKind.Boolean, true));
-        this.SetShowLegend((bool)this.Host().GetSettings().GetValue(ResourceStrings.GetString(1574648143u), ValueKind.Boolean, true));
-        this.SetUseCompactLayout((bool)this.Host().GetSettings().GetValue(ResourceStrings.GetString(1574648506u), ValueKind.Boolean, true));
-        this.SetPrintOnLoad((bool)this.Host().GetSettings().GetValue(ResourceStrings.GetString(1574648552u), ValueKind.Boolean, true));
-        this.SetExportCsv((bool)this.Host().GetSettings().GetValue(ResourceStrings.GetString(1574648535u), ValueKind.Boolean, true));
-        this.SetShowGridLines((bool)this.Host().GetSettings().GetValue(ResourceStrings.GetString(1574648381u), ValueKind.Boolean, true));
-        this.SetAutoRefresh((bool)this.Host().GetSettings().GetValue(ResourceStrings.GetString(1574648433u), ValueKind.Boolean, true));
-        this.SetConfirmDelete((bool)this.Host().GetSettings().GetValue(ResourceStrings.GetString(1574648747u), ValueKind.Boolean, true));
-        this.SetShowSubtotals((bool)this.Host().GetSettings().GetValue(ResourceStrings.GetString(1574648734u), ValueKind.Boolean, true));
-        this.SetShowRowNumbers((bool)this.Host().GetSettings().GetValue(ResourceStrings.GetString(1574648783u), ValueKind.Boolean, true));
-        this.SetHighlightNegatives((bool)this.Host().GetSettings().GetValue(ResourceStrings.GetString(1574648579u), ValueKind.Boolean, true));
+        this.SetIncludeTotals((bool)this.Host().GetSettings().GetValue(ResourceStrings.ye(1574647943), ValueKind.Boolean, true));
+        this.SetIncludeDetails((bool)this.Host().GetSettings().GetValue(ResourceStrings.ye(1574648050), ValueKind.Boolean, true));
+        this.SetIncludeNotes((bool)this.Host().GetSettings().GetValue(ResourceStrings.ye(1574648026), ValueKind.Boolean, true));
+        this.SetIncludeHeader((bool)this.Host().GetSettings().GetValue(ResourceStrings.ye(1574647808), ValueKind.Boolean, true));
+        this.SetIncludeFooter((bool)this.Host().GetSettings().GetValue(ResourceStrings.ye(1574647917), ValueKind.Boolean, true));
+        this.SetGroupByDate((bool)this.Host().GetSettings().GetValue(ResourceStrings.ye(1574648226), ValueKind.Boolean, true));
+        this.SetSortAscending((bool)this.Host().GetSettings().GetValue(ResourceStrings.ye(1574648209), ValueKind.Boolean, true));
+        this.SetShowZeroRows((bool)this.Host().GetSettings().GetValue(ResourceStrings.ye(1574648262), ValueKind.Boolean, true));
+        this.SetShowPercentages((bool)this.Host().GetSettings().GetValue(ResourceStrings.ye(1574648109), ValueKind.Boolean, true));
+        this.SetShowCharts((bool)this.Host().GetSettings().GetValue(ResourceStrings.ye(1574648091), ValueKind.Boolean, true));
+        this.SetShowLegend((bool)this.Host().GetSettings().GetValue(ResourceStrings.ye(1574648143), ValueKind.Boolean, true));
+        this.SetUseCompactLayout((bool)this.Host().GetSettings().GetValue(ResourceStrings.ye(1574648506), ValueKind.Boolean, true));
+        this.SetPrintOnLoad((bool)this.Host().GetSettings().GetValue(ResourceStrings.ye(1574648552), ValueKind.Boolean, true));
+        this.SetExportCsv((bool)this.Host().GetSettings().GetValue(ResourceStrings.ye(1574648535), ValueKind.Boolean, true));
+        this.SetShowGridLines((bool)this.Host().GetSettings().GetValue(ResourceStrings.ye(1574648381), ValueKind.Boolean, true));
+        this.SetAutoRefresh((bool)this.Host().GetSettings().GetValue(ResourceStrings.ye(1574648433), ValueKind.Boolean, true));
+        this.SetConfirmDelete((bool)this.Host().GetSettings().GetValue(ResourceStrings.ye(1574648747), ValueKind.Boolean, true));
+        this.SetShowSubtotals((bool)this.Host().GetSettings().GetValue(ResourceStrings.ye(1574648734), ValueKind.Boolean, true));
+        this.SetShowRowNumbers((bool)this.Host().GetSettings().GetValue(ResourceStrings.ye(1574648783), ValueKind.Boolean, true));
+        this.SetHighlightNegatives((bool)this.Host().GetSettings().GetValue(ResourceStrings.ye(1574648579), ValueKind.Boolean, true));
         // Unlike the display flags above, ShowTrend defaults to off when no value is stored yet.
-        this.SetShowTrend((bool)this.Host().GetSettings().GetValue(ResourceStrings.GetString(1574648689u), ValueKind.Boolean, false));
+        this.SetShowTrend((bool)this.Host().GetSettings().GetValue(ResourceStrings.ye(1574648689), ValueKind.Boolean, false));
         // The range is stored as its integer value. Renumbering DateRange members would change the
         // meaning of settings already saved. The default preset is ThisYear.
-        this.SetRange((DateRange)((int)this.Host().GetSettings().GetValue(ResourceStrings.GetString(1574646950u), ValueKind.Integer, (int)DateRange.ThisYear)));
+        this.SetRange((DateRange)((int)this.Host().GetSettings().GetValue(ResourceStrings.ye(1574646950), ValueKind.Integer, (int)DateRange.ThisYear)));
         // The fallback is written with InvariantCulture so that Convert.ToDateTime with the same
         // culture can read it back. Stored dates then parse the same way whatever the user's
         // regional format is.
-        this.SetStartDate(Convert.ToDateTime(this.Host().GetSettings().GetValue(ResourceStrings.GetString(1574646932u), ValueKind.Text, Convert.ToString(DateTime.Now, System.Globalization.CultureInfo.InvariantCulture)), System.Globalization.CultureInfo.InvariantCulture));
-        this.SetEndDate(Convert.ToDateTime(this.Host().GetSettings().GetValue(ResourceStrings.GetString(1574646980u), ValueKind.Text, Convert.ToString(DateTime.Now, System.Globalization.CultureInfo.InvariantCulture)), System.Globalization.CultureInfo.InvariantCulture));
+        this.SetStartDate(Convert.ToDateTime(this.Host().GetSettings().GetValue(ResourceStrings.ye(1574646932), ValueKind.Text, Convert.ToString(DateTime.Now, System.Globalization.CultureInfo.InvariantCulture)), System.Globalization.CultureInfo.InvariantCulture));
+        this.SetEndDate(Convert.ToDateTime(this.Host().GetSettings().GetValue(ResourceStrings.ye(1574646980), ValueKind.Text, Convert.ToString(DateTime.Now, System.Globalization.CultureInfo.InvariantCulture)), System.Globalization.CultureInfo.InvariantCulture));
         // IsFiltered and IsSaved default to false, while Enabled further down defaults to true.
-        this.SetIsFiltered((bool)this.Host().GetSettings().GetValue(ResourceStrings.GetString(1574646836u), ValueKind.Boolean, false));
-        this.SetIsSaved((bool)this.Host().GetSettings().GetValue(ResourceStrings.GetString(1574646891u), ValueKind.Boolean, false));
-        this.SetLastRun(Convert.ToDateTime(this.Host().GetSettings().GetValue(ResourceStrings.GetString(1574646870u), ValueKind.Text, Convert.ToString(DateTime.Now, System.Globalization.CultureInfo.InvariantCulture)), System.Globalization.CultureInfo.InvariantCulture));
-        this.SetEnabled((bool)this.Host().GetSettings().GetValue(ResourceStrings.GetString(1574647230u), ValueKind.Boolean, true));
+        this.SetIsFiltered((bool)this.Host().GetSettings().GetValue(ResourceStrings.ye(1574646836), ValueKind.Boolean, false));
+        this.SetIsSaved((bool)this.Host().GetSettings().GetValue(ResourceStrings.ye(1574646891), ValueKind.Boolean, false));
+        this.SetLastRun(Convert.ToDateTime(this.Host().GetSettings().GetValue(ResourceStrings.ye(1574646870), ValueKind.Text, Convert.ToString(DateTime.Now, System.Globalization.CultureInfo.InvariantCulture)), System.Globalization.CultureInfo.InvariantCulture));
+        this.SetEnabled((bool)this.Host().GetSettings().GetValue(ResourceStrings.ye(1574647230), ValueKind.Boolean, true));
         return true;
     }
 
@@ -479,38 +479,38 @@ internal sealed class ReportFilter
     /// </summary>
     public bool SaveSettings()
     {
-        this.Host().GetSettings().SetValue(ResourceStrings.GetString(1574647943u), ValueKind.Boolean, this.IncludeTotals());
-        this.Host().GetSettings().SetValue(ResourceStrings.GetString(1574648050u), ValueKind.Boolean, this.IncludeDetails());
-        this.Host().GetSettings().SetValue(ResourceStrings.GetString(1574648026u), ValueKind.Boolean, this.IncludeNotes());
-        this.Host().GetSettings().SetValue(ResourceStrings.GetString(1574647808u), ValueKind.Boolean, this.IncludeHeader());
-        this.Host().GetSettings().SetValue(ResourceStrings.GetString(1574647917u), ValueKind.Boolean, this.IncludeFooter());
-        this.Host().GetSettings().SetValue(ResourceStrings.GetString(1574648226u), ValueKind.Boolean, this.GroupByDate());
-        this.Host().GetSettings().SetValue(ResourceStrings.GetString(1574648209u), ValueKind.Boolean, this.SortAscending());
-        this.Host().GetSettings().SetValue(ResourceStrings.GetString(1574648262u), ValueKind.Boolean, this.ShowZeroRows());
-        this.Host().GetSettings().SetValue(ResourceStrings.GetString(1574648109u), ValueKind.Boolean, this.ShowPercentages());
-        this.Host().GetSettings().SetValue(ResourceStrings.GetString(1574648091u), ValueKind.Boolean, this.ShowCharts());
-        this.Host().GetSettings().SetValue(ResourceStrings.GetString(1574648143u), ValueKind.Boolean, this.ShowLegend());
-        this.Host().GetSettings().SetValue(ResourceStrings.GetString(1574648506u), ValueKind.Boolean, this.UseCompactLayout());
-        this.Host().GetSettings().SetValue(ResourceStrings.GetString(1574648552u), ValueKind.Boolean, this.PrintOnLoad());
-        this.Host().GetSettings().SetValue(ResourceStrings.GetString(1574648535u), ValueKind.Boolean, this.ExportCsv());
-        this.Host().GetSettings().SetValue(ResourceStrings.GetString(1574648381u), ValueKind.Boolean, this.ShowGridLines());
-        this.Host().GetSettings().SetValue(ResourceStrings.GetString(1574648433u), ValueKind.Boolean, this.AutoRefresh());
-        this.Host().GetSettings().SetValue(ResourceStrings.GetString(1574648747u), ValueKind.Boolean, this.ConfirmDelete());
-        this.Host().GetSettings().SetValue(ResourceStrings.GetString(1574648734u), ValueKind.Boolean, this.ShowSubtotals());
-        this.Host().GetSettings().SetValue(ResourceStrings.GetString(1574648783u), ValueKind.Boolean, this.ShowRowNumbers());
-        this.Host().GetSettings().SetValue(ResourceStrings.GetString(1574648579u), ValueKind.Boolean, this.HighlightNegatives());
-        this.Host().GetSettings().SetValue(ResourceStrings.GetString(1574648689u), ValueKind.Boolean, this.ShowTrend());
+        this.Host().GetSettings().SetValue(ResourceStrings.ye(1574647943), ValueKind.Boolean, this.IncludeTotals());
+        this.Host().GetSettings().SetValue(ResourceStrings.ye(1574648050), ValueKind.Boolean, this.IncludeDetails());
+        this.Host().GetSettings().SetValue(ResourceStrings.ye(1574648026), ValueKind.Boolean, this.IncludeNotes());
+        this.Host().GetSettings().SetValue(ResourceStrings.ye(1574647808), ValueKind.Boolean, this.IncludeHeader());
+        this.Host().GetSettings().SetValue(ResourceStrings.ye(1574647917), ValueKind.Boolean, this.IncludeFooter());
+        this.Host().GetSettings().SetValue(ResourceStrings.ye(1574648226), ValueKind.Boolean, this.GroupByDate());
+        this.Host().GetSettings().SetValue(ResourceStrings.ye(1574648209), ValueKind.Boolean, this.SortAscending());
+        this.Host().GetSettings().SetValue(ResourceStrings.ye(1574648262), ValueKind.Boolean, this.ShowZeroRows());
+        this.Host().GetSettings().SetValue(ResourceStrings.ye(1574648109), ValueKind.Boolean, this.ShowPercentages());
+        this.Host().GetSettings().SetValue(ResourceStrings.ye(1574648091), ValueKind.Boolean, this.ShowCharts());
+        this.Host().GetSettings().SetValue(ResourceStrings.ye(1574648143), ValueKind.Boolean, this.ShowLegend());
+        this.Host().GetSettings().SetValue(ResourceStrings.ye(1574648506), ValueKind.Boolean, this.UseCompactLayout());
+        this.Host().GetSettings().SetValue(ResourceStrings.ye(1574648552), ValueKind.Boolean, this.PrintOnLoad());
+        this.Host().GetSettings().SetValue(ResourceStrings.ye(1574648535), ValueKind.Boolean, this.ExportCsv());
+        this.Host().GetSettings().SetValue(ResourceStrings.ye(1574648381), ValueKind.Boolean, this.ShowGridLines());
+        this.Host().GetSettings().SetValue(ResourceStrings.ye(1574648433), ValueKind.Boolean, this.AutoRefresh());
+        this.Host().GetSettings().SetValue(ResourceStrings.ye(1574648747), ValueKind.Boolean, this.ConfirmDelete());
+        this.Host().GetSettings().SetValue(ResourceStrings.ye(1574648734), ValueKind.Boolean, this.ShowSubtotals());
+        this.Host().GetSettings().SetValue(ResourceStrings.ye(1574648783), ValueKind.Boolean, this.ShowRowNumbers());
+        this.Host().GetSettings().SetValue(ResourceStrings.ye(1574648579), ValueKind.Boolean, this.HighlightNegatives());
+        this.Host().GetSettings().SetValue(ResourceStrings.ye(1574648689), ValueKind.Boolean, this.ShowTrend());
         // The enum is cast to int to match the Integer kind that LoadSettings reads and casts
         // back.
-        this.Host().GetSettings().SetValue(ResourceStrings.GetString(1574646950u), ValueKind.Integer, (int)this.Range());
+        this.Host().GetSettings().SetValue(ResourceStrings.ye(1574646950), ValueKind.Integer, (int)this.Range());
         // Dates go out as text in InvariantCulture so that LoadSettings, which parses with the
         // same culture, can read them back.
-        this.Host().GetSettings().SetValue(ResourceStrings.GetString(1574646932u), ValueKind.Text, Convert.ToString(this.StartDate(), System.Globalization.CultureInfo.InvariantCulture));
-        this.Host().GetSettings().SetValue(ResourceStrings.GetString(1574646980u), ValueKind.Text, Convert.ToString(this.EndDate(), System.Globalization.CultureInfo.InvariantCulture));
-        this.Host().GetSettings().SetValue(ResourceStrings.GetString(1574646836u), ValueKind.Boolean, this.IsFiltered());
-        this.Host().GetSettings().SetValue(ResourceStrings.GetString(1574646891u), ValueKind.Boolean, this.IsSaved());
-        this.Host().GetSettings().SetValue(ResourceStrings.GetString(1574646870u), ValueKind.Text, Convert.ToString(this.LastRun(), System.Globalization.CultureInfo.InvariantCulture));
-        this.Host().GetSettings().SetValue(ResourceStrings.GetString(1574647230u), ValueKind.Boolean, this.Enabled());
+        this.Host().GetSettings().SetValue(ResourceStrings.ye(1574646932), ValueKind.Text, Convert.ToString(this.StartDate(), System.Globalization.CultureInfo.InvariantCulture));
+        this.Host().GetSettings().SetValue(ResourceStrings.ye(1574646980), ValueKind.Text, Convert.ToString(this.EndDate(), System.Globalization.CultureInfo.InvariantCulture));
+        this.Host().GetSettings().SetValue(ResourceStrings.ye(1574646836), ValueKind.Boolean, this.IsFiltered());
+        this.Host().GetSettings().SetValue(ResourceStrings.ye(1574646891), ValueKind.Boolean, this.IsSaved());
+        this.Host().GetSettings().SetValue(ResourceStrings.ye(1574646870), ValueKind.Text, Convert.ToString(this.LastRun(), System.Globalization.CultureInfo.InvariantCulture));
+        this.Host().GetSettings().SetValue(ResourceStrings.ye(1574647230), ValueKind.Boolean, this.Enabled());
         return true;
     }
 

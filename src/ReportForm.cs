@@ -138,7 +138,7 @@ internal sealed partial class ReportForm : Form
 		// The stored period is cast straight to ReportPeriod; 0 is used when nothing is stored. It
 		// must run after LoadHistorySummery because LoadHistoryDetails writes into the column
 		// created there.
-		DisplayInBottomSales((ReportPeriod)(int)GetContext().GetMainForm().GetIni().RetrieveValue("mPeriod",ValueKind.Integer,0));
+		DisplayInBottomSales((ReportPeriod)(int)GetContext().GetMainForm().GetSettings().GetValue("mPeriod",ValueKind.Integer,0));
 		return true;
 	}
 	#endregion
@@ -538,7 +538,7 @@ internal sealed partial class ReportForm : Form
 			ToolStripButtonYear.Click -= new EventHandler(ToolStripButtonYear_Click);
 		}
 		// The period is saved here so that Initialize restores it on the next opening.
-		GetContext().GetMainForm().GetIni().StoreValue("mPeriod", ValueKind.Integer, (int)mPeriod);
+		GetContext().GetMainForm().GetSettings().SetValue("mPeriod", ValueKind.Integer, (int)mPeriod);
 	}
 	#endregion
 }

@@ -78,7 +78,7 @@ internal sealed class ResultsForm : Form
             // Takes the first item found by name in the job's strip and throws if none exists.
             // Find with false searches only the strip's own items, not nested drop-downs.
             actionButton = (ToolStripButton)GetContext().
-                Job().bno().Items.Find(ResourceStrings.ye(1574666310), false)[0];
+                Job().GetMainMenuStrip().Items.Find(ResourceStrings.ye(1574666310), false)[0];
             actionButton.Text = ResourceStrings.ye(1574666329);
             actionButton.Visible = true;
             // The handler is added on every call to InitializeView, so calling LoadView twice
@@ -233,7 +233,7 @@ internal sealed class ResultsForm : Form
             this.Cursor = Cursors.WaitCursor;
 
             DataSetBuilder builder = new DataSetBuilder(GetContext().Job());
-            DataSet dataSet_0 = builder.bie();
+            DataSet dataSet_0 = builder.Init();
 
             DataTable dataTable_0 = new DataTable(ResourceStrings.ye(1574667095));
 
@@ -246,19 +246,19 @@ internal sealed class ResultsForm : Form
 
             dataSet_0.Tables.Add(dataTable_0);
 
-            ReportViewer viewer = new ReportViewer(0, dataSet_0, GetContext().Job().bnp(), GetContext().Job().axh(), true);
+            ReportViewer viewer = new ReportViewer(0, dataSet_0, GetContext().Job().GetReportPath(), GetContext().Job().GetLanguage(), true);
             // The same job flag enables these three viewer options when false and is passed
             // directly to oe below.
-            viewer.of(!GetContext().Job().bnq());
-            viewer.og(!GetContext().Job().bnq());
-            viewer.oh(!GetContext().Job().bnq());
+            viewer.SetPrintEnabled(!GetContext().Job().IsRestricted());
+            viewer.SetExportEnabled(!GetContext().Job().IsRestricted());
+            viewer.SetDesignEnabled(!GetContext().Job().IsRestricted());
 
-            viewer.oo(true);
-            viewer.op(true);
-            viewer.oq(true);
+            viewer.SetShowToolbar(true);
+            viewer.SetShowStatusBar(true);
+            viewer.SetShowZoom(true);
 
-            viewer.oe(GetContext().Job().bnq());
-            viewer.ow();
+            viewer.SetRestricted(GetContext().Job().IsRestricted());
+            viewer.ShowReport();
 
             this.Cursor = Cursors.Default;
 

@@ -183,7 +183,7 @@ internal sealed class SettingsStore
         // to half-filled options.
         if (!this.LoadSettings())
         {
-            this.GetSession().axf(this.GetMessageKey());
+            this.GetSession().ReportError(this.GetMessageKey());
             return flag;
         }
         using (OptionsForm optionsForm = new OptionsForm())
@@ -193,7 +193,7 @@ internal sealed class SettingsStore
             {
                 if (!this.SaveSettings())
                 {
-                    this.GetSession().axf(this.GetMessageKey());
+                    this.GetSession().ReportError(this.GetMessageKey());
                 }
                 else
                 {
@@ -214,16 +214,16 @@ internal sealed class SettingsStore
         DataRow dataRow = null;
         DataCommand command = null;
         bool flag = false;
-        this.SetOptionOne((bool)this.GetSession().bnu().GetValue(ResourceStrings.ye(1574696225), ValueKind.Boolean, true));
-        this.SetOptionTwo((bool)this.GetSession().bnu().GetValue(ResourceStrings.ye(1574696210), ValueKind.Boolean, true));
-        this.SetOptionThree((bool)this.GetSession().bnu().GetValue(ResourceStrings.ye(1574696312), ValueKind.Boolean, true));
-        this.SetOptionFour((bool)this.GetSession().bnu().GetValue(ResourceStrings.ye(1574696612), ValueKind.Boolean, true));
-        this.SetOptionFive((bool)this.GetSession().bnu().GetValue(ResourceStrings.ye(1574696599), ValueKind.Boolean, true));
-        this.SetOptionSix((bool)this.GetSession().bnu().GetValue(ResourceStrings.ye(1574696650), ValueKind.Boolean, true));
-        this.SetOptionSeven((bool)this.GetSession().bnu().GetValue(ResourceStrings.ye(1574696510), ValueKind.Boolean, true));
-        this.SetOptionEight((bool)this.GetSession().bnu().GetValue(ResourceStrings.ye(1574696563), ValueKind.Boolean, true));
-        this.SetOptionNine((bool)this.GetSession().bnu().GetValue(ResourceStrings.ye(1574696870), ValueKind.Boolean, true));
-        this.SetOptionText(this.GetSession().bnu().GetValue(ResourceStrings.ye(1574696862), ValueKind.Text, string.Empty).ToString());
+        this.SetOptionOne((bool)this.GetSession().GetSettings().GetValue(ResourceStrings.ye(1574696225), ValueKind.Boolean, true));
+        this.SetOptionTwo((bool)this.GetSession().GetSettings().GetValue(ResourceStrings.ye(1574696210), ValueKind.Boolean, true));
+        this.SetOptionThree((bool)this.GetSession().GetSettings().GetValue(ResourceStrings.ye(1574696312), ValueKind.Boolean, true));
+        this.SetOptionFour((bool)this.GetSession().GetSettings().GetValue(ResourceStrings.ye(1574696612), ValueKind.Boolean, true));
+        this.SetOptionFive((bool)this.GetSession().GetSettings().GetValue(ResourceStrings.ye(1574696599), ValueKind.Boolean, true));
+        this.SetOptionSix((bool)this.GetSession().GetSettings().GetValue(ResourceStrings.ye(1574696650), ValueKind.Boolean, true));
+        this.SetOptionSeven((bool)this.GetSession().GetSettings().GetValue(ResourceStrings.ye(1574696510), ValueKind.Boolean, true));
+        this.SetOptionEight((bool)this.GetSession().GetSettings().GetValue(ResourceStrings.ye(1574696563), ValueKind.Boolean, true));
+        this.SetOptionNine((bool)this.GetSession().GetSettings().GetValue(ResourceStrings.ye(1574696870), ValueKind.Boolean, true));
+        this.SetOptionText(this.GetSession().GetSettings().GetValue(ResourceStrings.ye(1574696862), ValueKind.Text, string.Empty).ToString());
         // Every exit after this call goes through bor, so the early return below and the normal
         // end both close what bot opened.
         this.GetSession().bns().bot();
@@ -235,7 +235,7 @@ internal sealed class SettingsStore
         // The text option is wrapped in the same format later applied to each account name, so the
         // Contains test below matches whole wrapped entries rather than bare substrings.
         string str = string.Format(ResourceStrings.ye(1574696905), this.GetOptionText());
-        CommandBuilder builder = this.GetSession().bns().bop();
+        DbConnection builder = this.GetSession().bns().bop();
         string str1 = ResourceStrings.ye(1574696917);
         string[] strArrays = new string[] { string.Format(ResourceStrings.ye(1574667264), this.GetSession().bns().boq().apw) };
         // A null command means the query returned nothing, so the loop is skipped, the table keeps
@@ -251,39 +251,39 @@ internal sealed class SettingsStore
                 // A fresh Guid gives each row its own key, which the grid uses as its primary key
                 // column.
                 dataRow[ResourceStrings.ye(1574679618)] = Guid.NewGuid();
-                dataRow[ResourceStrings.ye(1574697692)] = command.bal(ResourceStrings.ye(1574697692)).ble();
-                dataRow[ResourceStrings.ye(1574667946)] = command.bal(ResourceStrings.ye(1574667946)).blb();
-                dataRow[ResourceStrings.ye(1574697515)] = command.bal(ResourceStrings.ye(1574697515)).blf();
-                dataRow[ResourceStrings.ye(1574697526)] = command.bal(ResourceStrings.ye(1574697526)).blb();
-                dataRow[ResourceStrings.ye(1574667331)] = command.bal(ResourceStrings.ye(1574667331)).ble();
-                dataRow[ResourceStrings.ye(1574696743)] = command.bal(ResourceStrings.ye(1574696743)).blf();
-                dataRow[ResourceStrings.ye(1574696748)] = command.bal(ResourceStrings.ye(1574696748)).blf();
-                dataRow[ResourceStrings.ye(1574696757)] = command.bal(ResourceStrings.ye(1574696757)).blf();
-                dataRow[ResourceStrings.ye(1574696706)] = command.bal(ResourceStrings.ye(1574696706)).blf();
-                dataRow[ResourceStrings.ye(1574696715)] = command.bal(ResourceStrings.ye(1574696715)).blf();
-                dataRow[ResourceStrings.ye(1574696720)] = command.bal(ResourceStrings.ye(1574696720)).blf();
-                dataRow[ResourceStrings.ye(1574696729)] = command.bal(ResourceStrings.ye(1574696729)).blf();
-                dataRow[ResourceStrings.ye(1574696806)] = command.bal(ResourceStrings.ye(1574696806)).blf();
+                dataRow[ResourceStrings.ye(1574697692)] = command.bal(ResourceStrings.ye(1574697692)).AsString();
+                dataRow[ResourceStrings.ye(1574667946)] = command.bal(ResourceStrings.ye(1574667946)).AsInt();
+                dataRow[ResourceStrings.ye(1574697515)] = command.bal(ResourceStrings.ye(1574697515)).AsBool();
+                dataRow[ResourceStrings.ye(1574697526)] = command.bal(ResourceStrings.ye(1574697526)).AsInt();
+                dataRow[ResourceStrings.ye(1574667331)] = command.bal(ResourceStrings.ye(1574667331)).AsString();
+                dataRow[ResourceStrings.ye(1574696743)] = command.bal(ResourceStrings.ye(1574696743)).AsBool();
+                dataRow[ResourceStrings.ye(1574696748)] = command.bal(ResourceStrings.ye(1574696748)).AsBool();
+                dataRow[ResourceStrings.ye(1574696757)] = command.bal(ResourceStrings.ye(1574696757)).AsBool();
+                dataRow[ResourceStrings.ye(1574696706)] = command.bal(ResourceStrings.ye(1574696706)).AsBool();
+                dataRow[ResourceStrings.ye(1574696715)] = command.bal(ResourceStrings.ye(1574696715)).AsBool();
+                dataRow[ResourceStrings.ye(1574696720)] = command.bal(ResourceStrings.ye(1574696720)).AsBool();
+                dataRow[ResourceStrings.ye(1574696729)] = command.bal(ResourceStrings.ye(1574696729)).AsBool();
+                dataRow[ResourceStrings.ye(1574696806)] = command.bal(ResourceStrings.ye(1574696806)).AsBool();
                 // This target column is filled from the source column whose name is also the row
                 // key column, not from a column of its own name.
-                dataRow[ResourceStrings.ye(1574696815)] = command.bal(ResourceStrings.ye(1574679618)).blf();
-                dataRow[ResourceStrings.ye(1574696821)] = command.bal(ResourceStrings.ye(1574696821)).blf();
-                dataRow[ResourceStrings.ye(1574696770)] = command.bal(ResourceStrings.ye(1574696770)).blf();
-                dataRow[ResourceStrings.ye(1574696779)] = command.bal(ResourceStrings.ye(1574696779)).blf();
-                dataRow[ResourceStrings.ye(1574696784)] = command.bal(ResourceStrings.ye(1574696784)).blf();
-                dataRow[ResourceStrings.ye(1574696793)] = command.bal(ResourceStrings.ye(1574696793)).blf();
-                dataRow[ResourceStrings.ye(1574695078)] = command.bal(ResourceStrings.ye(1574695078)).blf();
-                dataRow[ResourceStrings.ye(1574695087)] = command.bal(ResourceStrings.ye(1574695087)).blf();
-                dataRow[ResourceStrings.ye(1574695092)] = command.bal(ResourceStrings.ye(1574695092)).blf();
-                dataRow[ResourceStrings.ye(1574695101)] = command.bal(ResourceStrings.ye(1574695101)).blf();
-                dataRow[ResourceStrings.ye(1574695050)] = command.bal(ResourceStrings.ye(1574695050)).blf();
-                dataRow[ResourceStrings.ye(1574695059)] = command.bal(ResourceStrings.ye(1574695059)).blf();
-                dataRow[ResourceStrings.ye(1574695064)] = command.bal(ResourceStrings.ye(1574695064)).blf();
-                dataRow[ResourceStrings.ye(1574695142)] = command.bal(ResourceStrings.ye(1574695142)).blf();
+                dataRow[ResourceStrings.ye(1574696815)] = command.bal(ResourceStrings.ye(1574679618)).AsBool();
+                dataRow[ResourceStrings.ye(1574696821)] = command.bal(ResourceStrings.ye(1574696821)).AsBool();
+                dataRow[ResourceStrings.ye(1574696770)] = command.bal(ResourceStrings.ye(1574696770)).AsBool();
+                dataRow[ResourceStrings.ye(1574696779)] = command.bal(ResourceStrings.ye(1574696779)).AsBool();
+                dataRow[ResourceStrings.ye(1574696784)] = command.bal(ResourceStrings.ye(1574696784)).AsBool();
+                dataRow[ResourceStrings.ye(1574696793)] = command.bal(ResourceStrings.ye(1574696793)).AsBool();
+                dataRow[ResourceStrings.ye(1574695078)] = command.bal(ResourceStrings.ye(1574695078)).AsBool();
+                dataRow[ResourceStrings.ye(1574695087)] = command.bal(ResourceStrings.ye(1574695087)).AsBool();
+                dataRow[ResourceStrings.ye(1574695092)] = command.bal(ResourceStrings.ye(1574695092)).AsBool();
+                dataRow[ResourceStrings.ye(1574695101)] = command.bal(ResourceStrings.ye(1574695101)).AsBool();
+                dataRow[ResourceStrings.ye(1574695050)] = command.bal(ResourceStrings.ye(1574695050)).AsBool();
+                dataRow[ResourceStrings.ye(1574695059)] = command.bal(ResourceStrings.ye(1574695059)).AsBool();
+                dataRow[ResourceStrings.ye(1574695064)] = command.bal(ResourceStrings.ye(1574695064)).AsBool();
+                dataRow[ResourceStrings.ye(1574695142)] = command.bal(ResourceStrings.ye(1574695142)).AsBool();
                 // Each row starts marked with 1 and a count one below the source count; for
                 // example a source count of 5 starts at 4.
                 dataRow[ResourceStrings.ye(1574697659)] = 1;
-                dataRow[ResourceStrings.ye(1574697607)] = command.bal(ResourceStrings.ye(1574667946)).blb() - 1;
+                dataRow[ResourceStrings.ye(1574697607)] = command.bal(ResourceStrings.ye(1574667946)).AsInt() - 1;
                 // The row is flagged when its wrapped account name does not appear in the wrapped
                 // text option.
                 dataRow[ResourceStrings.ye(1574697641)] = !str.Contains(string.Format(ResourceStrings.ye(1574696905), dataRow[ResourceStrings.ye(1574697692)].ToString()));
@@ -293,7 +293,7 @@ internal sealed class SettingsStore
                 // match. It can pass below zero, and a query that always matches would never end.
                 while (true)
                 {
-                    CommandBuilder checkBuilder = this.GetSession().bns().bop();
+                    DbConnection checkBuilder = this.GetSession().bns().bop();
                     string str2 = ResourceStrings.ye(1574695148);
                     string[] strArrays1 = new string[] { string.Format(ResourceStrings.ye(1574667264), this.GetSession().bns().boq().apw), string.Format(ResourceStrings.ye(1574695167), dataRow[ResourceStrings.ye(1574697692)].ToString()), ResourceStrings.ye(1574695122), string.Format(ResourceStrings.ye(1574694950), (int)dataRow[ResourceStrings.ye(1574697607)]) };
                     if (QueryExecutor.ajb(checkBuilder, str2, QueryExecutor.ParamBuilder.ajc(strArrays1), null, null, 0, -1) == null)
@@ -346,16 +346,16 @@ internal sealed class SettingsStore
     /// </summary>
     public bool SaveSettings()
     {
-        this.GetSession().bnu().SetValue(ResourceStrings.ye(1574696225), ValueKind.Boolean, this.GetOptionOne());
-        this.GetSession().bnu().SetValue(ResourceStrings.ye(1574696210), ValueKind.Boolean, this.GetOptionTwo());
-        this.GetSession().bnu().SetValue(ResourceStrings.ye(1574696312), ValueKind.Boolean, this.GetOptionThree());
-        this.GetSession().bnu().SetValue(ResourceStrings.ye(1574696612), ValueKind.Boolean, this.GetOptionFour());
-        this.GetSession().bnu().SetValue(ResourceStrings.ye(1574696599), ValueKind.Boolean, this.GetOptionFive());
-        this.GetSession().bnu().SetValue(ResourceStrings.ye(1574696650), ValueKind.Boolean, this.GetOptionSix());
-        this.GetSession().bnu().SetValue(ResourceStrings.ye(1574696510), ValueKind.Boolean, this.GetOptionSeven());
-        this.GetSession().bnu().SetValue(ResourceStrings.ye(1574696563), ValueKind.Boolean, this.GetOptionEight());
-        this.GetSession().bnu().SetValue(ResourceStrings.ye(1574696870), ValueKind.Boolean, this.GetOptionNine());
-        this.GetSession().bnu().SetValue(ResourceStrings.ye(1574696862), ValueKind.Text, this.GetOptionText());
+        this.GetSession().GetSettings().SetValue(ResourceStrings.ye(1574696225), ValueKind.Boolean, this.GetOptionOne());
+        this.GetSession().GetSettings().SetValue(ResourceStrings.ye(1574696210), ValueKind.Boolean, this.GetOptionTwo());
+        this.GetSession().GetSettings().SetValue(ResourceStrings.ye(1574696312), ValueKind.Boolean, this.GetOptionThree());
+        this.GetSession().GetSettings().SetValue(ResourceStrings.ye(1574696612), ValueKind.Boolean, this.GetOptionFour());
+        this.GetSession().GetSettings().SetValue(ResourceStrings.ye(1574696599), ValueKind.Boolean, this.GetOptionFive());
+        this.GetSession().GetSettings().SetValue(ResourceStrings.ye(1574696650), ValueKind.Boolean, this.GetOptionSix());
+        this.GetSession().GetSettings().SetValue(ResourceStrings.ye(1574696510), ValueKind.Boolean, this.GetOptionSeven());
+        this.GetSession().GetSettings().SetValue(ResourceStrings.ye(1574696563), ValueKind.Boolean, this.GetOptionEight());
+        this.GetSession().GetSettings().SetValue(ResourceStrings.ye(1574696870), ValueKind.Boolean, this.GetOptionNine());
+        this.GetSession().GetSettings().SetValue(ResourceStrings.ye(1574696862), ValueKind.Text, this.GetOptionText());
         return true;
     }
 

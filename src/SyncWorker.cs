@@ -95,6 +95,9 @@ sealed class SyncWorker : SyncTaskBase {
             this.statusText = value;
         }
     }
+    public bool ShowIn(Control control) { return this.ShowInPanel(control); }
+    public void SetStatusText(string value) { this.StatusText = value; }
+    public void SetCancelled(bool value) { this.IsFinished = value; }
     /// <summary>
     /// procesoGenerico
     /// </summary>
@@ -273,8 +276,8 @@ sealed class SyncWorker : SyncTaskBase {
                     row["Guid"] = System.Guid.NewGuid();
                     // In kit mode the article code is passed through bog. The list branch below
                     // stores it as read.
-                    row["Articulo"] = this.Job().bog(AccesoMotorPlus.bal("#K").ble());
-                    row["Lista"] = AccesoMotorPlus.bal("Lista").ble();
+                    row["Articulo"] = this.Job().bog(AccesoMotorPlus.bal("#K").AsString());
+                    row["Lista"] = AccesoMotorPlus.bal("Lista").AsString();
                     // Every loaded row starts with Actualizar = 1, and LoadDocuments lowers it to
                     // 0 when it is matched.
                     row["Actualizar"] = 1;
@@ -301,8 +304,8 @@ sealed class SyncWorker : SyncTaskBase {
                     }
                     row = table.NewRow();
                     row["Guid"] = System.Guid.NewGuid();
-                    row["Articulo"] = AccesoMotorPlus.bal("#S").ble();
-                    row["Lista"] = AccesoMotorPlus.bal("").ble();
+                    row["Articulo"] = AccesoMotorPlus.bal("#S").AsString();
+                    row["Lista"] = AccesoMotorPlus.bal("").AsString();
                     row["Actualizar"] = 1;
                     table.Rows.Add(row);
                 } while (AccesoMotorPlus.bal() == true);
@@ -352,8 +355,8 @@ sealed class SyncWorker : SyncTaskBase {
                     }
                     row = table.NewRow();
                     row["Guid"] = System.Guid.NewGuid();
-                    row["Articulo"] = AccesoMotorPlus.bal("#S").ble();
-                    row["Lista"] = AccesoMotorPlus.bal("Lista").ble();
+                    row["Articulo"] = AccesoMotorPlus.bal("#S").AsString();
+                    row["Lista"] = AccesoMotorPlus.bal("Lista").AsString();
                     row["Actualizar"] = 1;
                     table.Rows.Add(row);
                 } while (AccesoMotorPlus.bal() == true);
@@ -419,39 +422,39 @@ sealed class SyncWorker : SyncTaskBase {
                 }
                 // The OLEpro value of the current cursor row is passed to every EnsureListRow call
                 // below, and it appears in their log messages.
-                aIdLinea = aCursorLista.bal("OLEpro").blb();
+                aIdLinea = aCursorLista.bal("OLEpro").AsInt();
                 // In kit mode two article codes per row are checked against the list table.
                 // Otherwise only one is.
                 if (aSeccionCursor) {
-                    this.EnsureListRow(tableTablet, this.Job().bog(aCursorLista.bal("ArticuloLinea").ble()), aIdLinea, "");
-                    this.EnsureListRow(tableTablet, this.Job().bog(aCursorLista.bal("").ble()), aIdLinea, "");
+                    this.EnsureListRow(tableTablet, this.Job().bog(aCursorLista.bal("ArticuloLinea").AsString()), aIdLinea, "");
+                    this.EnsureListRow(tableTablet, this.Job().bog(aCursorLista.bal("").AsString()), aIdLinea, "");
                 }
                 else {
-                    this.EnsureListRow(tableTablet, aCursorLista.bal("").ble(), aIdLinea, "");
+                    this.EnsureListRow(tableTablet, aCursorLista.bal("").AsString(), aIdLinea, "");
                 }
-                this.EnsureListRow(tableLineaLista, aCursorLista.bal("").ble(), aIdLinea, "");
-                this.EnsureListRow(tableLineaRouting, aCursorLista.bal("").ble(), aIdLinea, "");
-                this.EnsureListRow(tableNotaLista, aCursorLista.bal("").ble(), aIdLinea, "");
+                this.EnsureListRow(tableLineaLista, aCursorLista.bal("").AsString(), aIdLinea, "");
+                this.EnsureListRow(tableLineaRouting, aCursorLista.bal("").AsString(), aIdLinea, "");
+                this.EnsureListRow(tableNotaLista, aCursorLista.bal("").AsString(), aIdLinea, "");
 
                 // The variant date is checked only for components whose OpcionalComopnente is
                 // neither "SI" nor "UNO".
-                if (!(aCursorLista.bal("OpcionalComopnente").ble() == "SI") && !(aCursorLista.bal("OpcionalComopnente").ble() == "UNO")) {
+                if (!(aCursorLista.bal("OpcionalComopnente").AsString() == "SI") && !(aCursorLista.bal("OpcionalComopnente").AsString() == "UNO")) {
 
                     // new DateTime(1, 1, 1) equals DateTime.MinValue. A component whose variant
                     // date comes back as this value is logged as having no date.
-                    if (aCursorLista.bal("FechaVariante").blg() == new System.DateTime(1, 1, 1)) {
+                    if (aCursorLista.bal("FechaVariante").AsDate() == new System.DateTime(1, 1, 1)) {
                         this.AddLog(string.Format("OPCIONALES NO SE IMPORTARAN. Lista : {0} - Componente : {1} sin fecha de variante",
-                            aCursorLista.bal("OLEpro").blb(),
-                            aCursorLista.bal("ArticuloN").ble()));
+                            aCursorLista.bal("OLEpro").AsInt(),
+                            aCursorLista.bal("ArticuloN").AsString()));
                     }
-                    else if (aCursorLista.bal("FechaVariante").blg() < this.Job().bns().boq().apx ||
-                         aCursorLista.bal("FechaVariante").blg() > this.Job().bns().boq().apy) {
+                    else if (aCursorLista.bal("FechaVariante").AsDate() < this.Job().bns().boq().apx ||
+                         aCursorLista.bal("FechaVariante").AsDate() > this.Job().bns().boq().apy) {
 
                         string aFormato = "OPCIONALES NO SE IMPORTARAN. Lista : {0} - Componente : {1} con fecha variante {2} Añadida > {3}";
                         aValorParametros = new object[4];
-                        aValorParametros[0] = aCursorLista.bal("OLEpro").blb();
-                        aValorParametros[1] = aCursorLista.bal("ArticuloN").ble();
-                        aValorParametros[2] = aCursorLista.bal("FechaVariante").blg().ToShortDateString();
+                        aValorParametros[0] = aCursorLista.bal("OLEpro").AsInt();
+                        aValorParametros[1] = aCursorLista.bal("ArticuloN").AsString();
+                        aValorParametros[2] = aCursorLista.bal("FechaVariante").AsDate().ToShortDateString();
                         aValorParametros[3] = this.Job().bns().boq().apw;
                         this.AddLog(string.Format(aFormato, aValorParametros));
                     }

@@ -1,0 +1,37 @@
+using System;
+using System.Text;
+
+public sealed partial class BinaryRecordWriter
+{
+    public enum ValueKind
+    {
+        Empty,
+        Integer32,
+        Integer64,
+        Decimal,
+        String,
+        Boolean,
+        Date,
+        Time,
+        DateTime
+    }
+
+    /// <summary>
+    /// Appends the block to the record stream as it is.
+    /// </summary>
+    private void mf(byte[] block)
+    {
+        _ms.Write(block, 0, block.Length);
+    }
+
+    /// <summary>
+    /// Appends the text as its UTF-8 byte count (four bytes, machine byte order) followed by
+    /// the bytes.
+    /// </summary>
+    private void mf(string text)
+    {
+        byte[] bytes = Encoding.UTF8.GetBytes(text);
+        mf(BitConverter.GetBytes(bytes.Length));
+        mf(bytes);
+    }
+}

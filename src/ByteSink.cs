@@ -1,0 +1,6 @@
+/// <summary>
+/// The target a BinaryRecordWriter is created for.
+/// </summary>
+public sealed class ByteSink
+{
+}

@@ -1,0 +1,5 @@
+internal enum PhaseKind
+{
+    First,
+    Second
+}

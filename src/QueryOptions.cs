@@ -1,0 +1,6 @@
+/// <summary>
+/// Options of a query; every caller passes null, so none are defined.
+/// </summary>
+internal sealed class QueryOptions
+{
+}

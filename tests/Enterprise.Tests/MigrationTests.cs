@@ -1,0 +1,110 @@
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+public class MigrationTests
+{
+    // Loads the options into OptionsForm2, lets the test tick its boxes (found by their designer
+    // names), then presses its OK button; any modal box the save opens is closed by a timer.
+    private static DialogResult Save(MigrationOptions options, System.Action<Form> tick)
+    {
+        using (var form = new OptionsForm2())
+        using (var timer = new Timer { Interval = 300 })
+        {
+            form.SetSettings(options);
+            form.Show();
+            tick(form);
+            timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close(); };
+            timer.Start();
+            ((ToolStrip)form.Controls.Find("1574678326", true)[0]).Items["1574696072"].PerformClick();
+            return form.DialogResult;
+        }
+    }
+
+    private static readonly string[] Boxes = { "1574694250", "1574694183", "1574694374", "1574693977", "1574693900", "1574694137", "1574694055", "1574695681", "1574640886", "1574641391" };
+
+    private static bool[] Values(MigrationOptions o)
+    {
+        return new[] { o.bdv(), o.hl(), o.hm(), o.hn(), o.ho(), o.hp(), o.hq(), o.hr(), o.hs(), o.ht() };
+    }
+
+    private static void Check(Form form, string box, bool value)
+    {
+        ((CheckBox)form.Controls.Find(box, true)[0]).Checked = value;
+    }
+
+    [Fact]
+    public void SaveWritesAllTenSwitchesFromTheBoxesItLoaded()
+    {
+        var options = new MigrationOptions(TestHost.NewContext());
+        bool[] start = { true, false, true, false, true, false, true, false, true, false };
+        options.hk(start[0]); options.hl(start[1]); options.hm(start[2]); options.hn(start[3]); options.ho(start[4]);
+        options.hp(start[5]); options.hq(start[6]); options.hr(start[7]); options.hs(start[8]); options.ht(start[9]);
+
+        // Every box is flipped from what Load put in it; the safeguard ends ticked, so no prompt.
+        var result = Save(options, form => { foreach (string box in Boxes) { var c = (CheckBox)form.Controls.Find(box, true)[0]; c.Checked = !c.Checked; } });
+
+        Assert.Equal(DialogResult.OK, result);
+        Assert.Equal(start.Select(v => !v).ToArray(), Values(options));
+    }
+
+    [Fact]
+    public void SaveRefusesNoChoiceAndADeclinedSafeguardWithoutWriting()
+    {
+        var options = new MigrationOptions(TestHost.NewContext());
+        options.hs(true);
+        options.ht(true);
+
+        // Nothing ticked: the warning is shown and nothing is written.
+        var result = Save(options, form => Check(form, Boxes[8], false));
+        Assert.NotEqual(DialogResult.OK, result);
+        Assert.True(options.hs());
+
+        // A choice, but the safeguard unticked and its question not answered Yes.
+        result = Save(options, form => { Check(form, Boxes[0], true); Check(form, Boxes[9], false); });
+        Assert.NotEqual(DialogResult.OK, result);
+        Assert.False(options.bdv());
+        Assert.True(options.ht());
+    }
+
+    [Theory]
+    [InlineData("1574669071", false, "1574669086")]
+    [InlineData("abi", true, "1574697007")]
+    public void ARefusedRightStopsTheRunBeforeAnyQuery(string right, bool option1, string status)
+    {
+        var context = TestHost.NewContext();
+        TestHost.Refuse(context, right);
+        var options = new MigrationOptions(context);
+        options.hk(option1);
+        // Phase First would run a query on a hidden table name and throw.
+        options.hs(true);
+        var runner = new MigrationRunner(context, options, new BackgroundWorker { WorkerReportsProgress = true });
+
+        runner.Run();
+
+        Assert.True(runner.Cancelled());
+        Assert.Equal(status, runner.GetStatusText());
+        Assert.Equal(string.Empty, runner.GetLog());
+    }
+
+    [Fact]
+    public void ASecondPhaseRunOutsideKitModeEndsWithItsLogInProgressForm()
+    {
+        var context = TestHost.NewContext();
+        var options = new MigrationOptions(context);
+        options.hp(true);
+        var runner = new MigrationRunner(context, options, new BackgroundWorker { WorkerReportsProgress = true });
+        var panel = new Panel();
+
+        runner.Run();
+
+        Assert.False(runner.Cancelled());
+        Assert.StartsWith("1574643776", runner.GetLog());
+        Assert.True(runner.ShowIn(panel));
+        var form = Assert.IsType<ProgressForm>(panel.Controls[0]);
+        Assert.True(form.Visible);
+        Assert.Equal(runner.GetLog(), form.Controls.OfType<TextBox>().Single().Text);
+        runner.Close();
+    }
+}
