@@ -25,7 +25,7 @@ internal sealed class AppContext : Form
         this.session = new DbSession(this);
         this.rights = new UserRights(this);
         this.Text = "Enterprise";
-        this.Size = new Size(1024, 700);
+        this.Size = new Size(1260, 760);
         this.contentPanel = new Panel();
         this.contentPanel.Dock = DockStyle.Fill;
         this.toolStrip = new ToolStrip();

@@ -1,5 +1,7 @@
 using System.IO;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 /// <summary>
 /// Makes a main window, not shown, on a fresh folder that holds its own settings file and database.
 /// </summary>
