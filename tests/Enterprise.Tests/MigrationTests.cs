@@ -10,13 +10,11 @@ public class MigrationTests
     private static DialogResult Save(MigrationOptions options, System.Action<Form> tick)
     {
         using (var form = new OptionsForm2())
-        using (var timer = new Timer { Interval = 300 })
+        using (var timer = TestHost.CloseModalForms())
         {
             form.SetSettings(options);
             form.Show();
             tick(form);
-            timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close(); };
-            timer.Start();
             ((ToolStrip)form.Controls.Find("1574678326", true)[0]).Items["1574696072"].PerformClick();
             return form.DialogResult;
         }

@@ -11,27 +11,6 @@ public class PeriodOptionsTests
         return ResourceStrings.ye(id);
     }
 
-    /// <summary>
-    /// Closes this thread's modal forms (a message box) on the timer's ticks while a modal loop
-    /// runs; Tag counts the forms closed.
-    /// </summary>
-    private static Timer CloseModalFormsSoon()
-    {
-        Timer timer = new Timer();
-        timer.Interval = 100;
-        timer.Tag = 0;
-        timer.Tick += delegate
-        {
-            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !f.InvokeRequired).ToList())
-            {
-                form.Close();
-                timer.Tag = (int)timer.Tag + 1;
-            }
-        };
-        timer.Start();
-        return timer;
-    }
-
     private static void ClickTool(Form form, int index)
     {
         form.Controls.OfType<ToolStrip>().Single().Items[index].PerformClick();
@@ -48,7 +27,7 @@ public class PeriodOptionsTests
         AppContext context = TestHost.NewContext();
         TestHost.Refuse(context, S(1574694964));
         SettingsStore store = new SettingsStore(context);
-        Timer timer = CloseModalFormsSoon();
+        Timer timer = TestHost.CloseModalForms();
         bool saved = store.ShowSettingsDialog();
         timer.Stop();
         Assert.False(saved);
@@ -88,7 +67,7 @@ public class PeriodOptionsTests
         {
             form.SetSettings(store);
             form.Show();
-            Timer timer = CloseModalFormsSoon();
+            Timer timer = TestHost.CloseModalForms();
             ClickTool(form, 0);
             timer.Stop();
             Assert.Equal(1, (int)timer.Tag);

@@ -36,14 +36,12 @@ public class QuoteStatusTests
     {
         var filter = new ReportFilter(TestHost.NewContext());
         filter.LoadSettings();
+        // The warnings are modal boxes; the timer closes them.
         using (var form = new SettingsForm())
-        using (var timer = new Timer { Interval = 300 })
+        using (var timer = TestHost.CloseModalForms())
         {
             form.SetOptions(filter);
             form.Show();
-            // The warnings are modal boxes; the timer closes them.
-            timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close(); };
-            timer.Start();
             Func<string, Control> find = name => form.Controls.Find(name, true)[0];
             Func<DialogResult> ok = () => { ((ToolStrip)find("1574678326")).Items["1574696072"].PerformClick(); return form.DialogResult; };
             foreach (CheckBox box in find("1574695548").Controls) box.Checked = false;

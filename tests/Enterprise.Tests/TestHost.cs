@@ -1,4 +1,6 @@
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -17,5 +19,26 @@ internal static class TestHost
     public static void Refuse(AppContext context, string right)
     {
         new SettingStore(context, "Rights").SetValue(right, ValueKind.Integer, 0);
+    }
+
+    /// <summary>
+    /// Closes this thread's modal forms (a message box) on the timer's ticks while a modal loop
+    /// runs; Tag counts the forms closed.
+    /// </summary>
+    public static Timer CloseModalForms()
+    {
+        Timer timer = new Timer();
+        timer.Interval = 100;
+        timer.Tag = 0;
+        timer.Tick += delegate
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !f.InvokeRequired).ToList())
+            {
+                form.Close();
+                timer.Tag = (int)timer.Tag + 1;
+            }
+        };
+        timer.Start();
+        return timer;
     }
 }
