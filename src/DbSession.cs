@@ -12,6 +12,7 @@ internal sealed class DbSession
     private AppContext context;
     private DbConnection main;
     private DbConnection history;
+    private CompanyInfo company;
 
     public DbSession(AppContext context)
     {
@@ -32,7 +33,8 @@ internal sealed class DbSession
     }
 
     /// <summary>
-    /// Opens the connections. A missing database file is created from Schema.sql.
+    /// Opens the connections and reads the company. A missing database file is created from
+    /// Schema.sql.
     /// </summary>
     public void bot()
     {
@@ -48,6 +50,11 @@ internal sealed class DbSession
         }
         string historyFile = this.FilePath("History", file);
         this.history = historyFile == file ? this.main : new DbConnection(historyFile);
+        int year = (int)this.Setting("Year", ValueKind.Integer, DateTime.Today.Year);
+        this.company = new CompanyInfo();
+        this.company.apw = (string)this.Setting("Company", ValueKind.Text, "1");
+        this.company.apx = new DateTime(year, 1, 1);
+        this.company.apy = new DateTime(year, 12, 31);
     }
 
     public void bor()
@@ -82,14 +89,16 @@ internal sealed class DbSession
         return (bool)this.Setting("Kits", ValueKind.Boolean, false);
     }
 
+    /// <summary>
+    /// The company read when the session was opened, so the rows of a run need no settings read.
+    /// </summary>
     public CompanyInfo boq()
     {
-        int year = (int)this.Setting("Year", ValueKind.Integer, DateTime.Today.Year);
-        CompanyInfo company = new CompanyInfo();
-        company.apw = (string)this.Setting("Company", ValueKind.Text, "1");
-        company.apx = new DateTime(year, 1, 1);
-        company.apy = new DateTime(year, 12, 31);
-        return company;
+        if (this.company == null)
+        {
+            this.bot();
+        }
+        return this.company;
     }
 
     public string ayu()
