@@ -13,6 +13,7 @@ internal sealed class MainForm : Form
     private ToolStripButton printButton;
     private ToolStripButton openButton;
     private BindingSource bindingSource;
+    private Font strikeoutFont;
     private IContainer components;
     private Panel mainPanel;
     private Panel gridPanel;
@@ -170,7 +171,11 @@ internal sealed class MainForm : Form
                 }
                 e.CellStyle.ForeColor = cor;
                 if (blnStrikeout)
-                    e.CellStyle.Font = new Font(e.CellStyle.Font, FontStyle.Strikeout);
+                {
+                    if (strikeoutFont == null)
+                        strikeoutFont = new Font(e.CellStyle.Font, FontStyle.Strikeout);
+                    e.CellStyle.Font = strikeoutFont;
+                }
             }
         }
     }
@@ -280,6 +285,10 @@ internal sealed class MainForm : Form
         if (disposing && components != null)
         {
             components.Dispose();
+        }
+        if (disposing && strikeoutFont != null)
+        {
+            strikeoutFont.Dispose();
         }
         base.Dispose(disposing);
     }

@@ -138,18 +138,24 @@ internal sealed class MigrationRunner : SyncTaskBase
 	public void Run()
 	{
 		this.GetContext().axf(false);
-		// bot() and bor() bracket the whole migration. bor() runs whether the steps succeed or
-		// stop, but not if an exception escapes.
+		// bot() and bor() bracket the whole migration. bor() runs whether the steps succeed,
+		// stop or throw.
 		this.GetContext().bns().bot();
-		// Cancelled becomes true when any step returns false, including a failed prerequisite, not
-		// only when bny() stops the run.
-		this.SetCancelled(!this.RunMigration());
-		// This status overwrites any message a failed check has already set.
-		if (this.GetContext().bny())
+		try
 		{
-			this.SetStatusText(ResourceStrings.ye(1574668870));
+			// Cancelled becomes true when any step returns false, including a failed prerequisite,
+			// not only when bny() stops the run.
+			this.SetCancelled(!this.RunMigration());
+			// This status overwrites any message a failed check has already set.
+			if (this.GetContext().bny())
+			{
+				this.SetStatusText(ResourceStrings.ye(1574668870));
+			}
 		}
-		this.GetContext().bns().bor();
+		finally
+		{
+			this.GetContext().bns().bor();
+		}
 	}
 
 	private void AppendLog(string line)
@@ -599,9 +605,13 @@ internal sealed class MigrationRunner : SyncTaskBase
 				{
 					return result;
 				}
-				// Counts processed ids, also when ht() is set and no writes happen.
+				// Counts processed ids, also when ht() is set and no writes happen; only a run
+				// that writes marks changes.
 				migrated++;
-				this.SetHasChanges(true);
+				if (!this.GetOptions().ht())
+				{
+					this.SetHasChanges(true);
+				}
 			}
 			this.AppendLog(string.Format(ResourceStrings.ye(1574643328), migrated));
 		}

@@ -272,16 +272,15 @@ internal sealed partial class ReportForm : Form
 				DateRangeHelper.GetYearRange(DateTime.Now, out PeriodStart, out PeriodEnd);
 				// Dates are written with the invariant culture because the DataView filter parses
 				// #...# literals in that format regardless of the user's locale.
-				strFilter=String.Format("createDate >= #{0}# and createDate <= #{1}#",Convert.ToString(PeriodStart,System.Globalization.CultureInfo.InvariantCulture),Convert.ToString(PeriodEnd,System.Globalization.CultureInfo.InvariantCulture));
+				strFilter=String.Format("createDate >= #{0}# and createDate < #{1}#",Convert.ToString(PeriodStart,System.Globalization.CultureInfo.InvariantCulture),Convert.ToString(PeriodEnd.AddDays(1),System.Globalization.CultureInfo.InvariantCulture));
 				ToolStripButtonYear.BackColor =SelectedBackColor;
 				break ;
 			case ReportPeriod.Month :
 				PeriodStart = new DateTime( DateTime.Today.Year,DateTime.Today.Month,1);
-				// The last day of the month at midnight; for example 2024-02-01 plus one month
-				// minus one day gives 2024-02-29 00:00. Entries later that day with a time part
-				// fall outside the filter.
+				// The last day of the month; the filter ends before midnight of the day after it,
+				// so entries later that day with a time part stay inside.
 				PeriodEnd=new DateTime( DateTime.Today.Year,DateTime.Today.Month,1).AddMonths(1).AddDays(-1);
-				strFilter=String.Format("createDate >= #{0}# and createDate <= #{1}#",Convert.ToString(PeriodStart,System.Globalization.CultureInfo.InvariantCulture),Convert.ToString(PeriodEnd,System.Globalization.CultureInfo.InvariantCulture));
+				strFilter=String.Format("createDate >= #{0}# and createDate < #{1}#",Convert.ToString(PeriodStart,System.Globalization.CultureInfo.InvariantCulture),Convert.ToString(PeriodEnd.AddDays(1),System.Globalization.CultureInfo.InvariantCulture));
 				ToolStripButtonMonth.BackColor =SelectedBackColor;
 				break ;
 		}
@@ -371,7 +370,10 @@ internal sealed partial class ReportForm : Form
 					e.PaintBackground(e.ClipBounds,true);
 					Rectangle aCell = e.CellBounds;
 					int newWidth = System.Convert.ToInt32(( System.Convert.ToDecimal(aCell.Width) / 100 * ratio));
-					e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(155,color)), pNew.X, pNew.Y, newWidth, e.CellBounds.Height);
+					using (SolidBrush brush = new SolidBrush(Color.FromArgb(155,color)))
+					{
+						e.Graphics.FillRectangle(brush, pNew.X, pNew.Y, newWidth, e.CellBounds.Height);
+					}
 					Color fontcolor = Color.Black;
 					// CurrentCell is null when the grid has no current cell, in which case this
 					// line throws.

@@ -370,9 +370,12 @@ internal sealed class ResultsForm : Form
             lcGrid1.dgwMain.Columns[ResourceStrings.ye(1574667331)].HeaderText = nameCol2;
 
          
-            // A new BindingSource is created on every tab change and the previous one is not
-            // disposed.
-            this.bindingSource1 = new BindingSource();
+            // One BindingSource serves every tab; a new DataSource unhooks it from the previous
+            // table's view.
+            if (this.bindingSource1 == null)
+            {
+                this.bindingSource1 = new BindingSource();
+            }
             this.bindingSource1.DataSource = GetContext().Data().Tables[tableName];
 
             // The filter selects rows whose error or warning column, chosen by the flag, equals 1.

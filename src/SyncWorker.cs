@@ -486,11 +486,11 @@ sealed class SyncWorker : SyncTaskBase {
 
             DataRow aDataRow = mDataTable.NewRow();
             aDataRow["Guid"] = System.Guid.NewGuid();
-            aDataRow["Articulo"] = aClave;
-            aDataRow["Lista"] = "Listado auxiliar";
+            aDataRow["Articulo"] = "Listado auxiliar";
+            aDataRow["Lista"] = aClave;
             aDataRow["Actualizar"] = 2;
             mDataTable.Rows.Add(aDataRow);
-            this.AddLog(string.Format("Se añade {0} : {1} manualmente a tabla factory.", aListaTipo, aCodigoObs, aClave));
+            this.AddLog(string.Format("Se añade {0} : {1}{2} manualmente a tabla factory.", aListaTipo, aCodigoObs, aClave));
         }
         else {
             // Rows added here keep 2 even when matched again later, so they stay distinguishable

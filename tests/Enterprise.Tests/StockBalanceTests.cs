@@ -9,14 +9,14 @@ using Xunit;
 public class StockBalanceTests
 {
     // Place A (nr 0) grows by 10 with each entry, place B (nr 1) stays at -5. Entries: one last
-    // year, one this year outside this month, two in this month; sorted by date, so entry i holds
-    // A = 10 * (i + 1).
+    // year, one this year outside this month, two in this month (the second at 23:30 on its last
+    // day); sorted by date, so entry i holds A = 10 * (i + 1).
     private static DateTime[] dates;
 
     private static AppContext Seed()
     {
         DateTime today = DateTime.Today, first = new DateTime(today.Year, today.Month, 1);
-        dates = new[] { new DateTime(today.Year - 1, 6, 1), new DateTime(today.Year, today.Month == 1 ? 12 : 1, 1), first, first.AddDays(1) }.OrderBy(d => d).ToArray();
+        dates = new[] { new DateTime(today.Year - 1, 6, 1), new DateTime(today.Year, today.Month == 1 ? 12 : 1, 1), first, first.AddMonths(1).AddMinutes(-30) }.OrderBy(d => d).ToArray();
         AppContext context = TestHost.NewContext();
         Exec(context, "INSERT INTO StockPlaces (nr, name, storenr) VALUES (0, 'A', 0), (1, 'B', 1)");
         for (int i = 0; i < dates.Length; i++)
