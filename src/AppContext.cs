@@ -67,7 +67,7 @@ internal sealed class AppContext : Form
         return this.contentPanel;
     }
 
-    public string axg()
+    public string GetSettingsFile()
     {
         return this.settingsFile;
     }
@@ -77,12 +77,12 @@ internal sealed class AppContext : Form
         return new SettingStore(this, "Settings");
     }
 
-    public DbSession bns()
+    public DbSession GetDatabase()
     {
         return this.session;
     }
 
-    public UserRights bnt()
+    public UserRights GetRights()
     {
         return this.rights;
     }
@@ -105,12 +105,12 @@ internal sealed class AppContext : Form
         return (bool)this.GetSettings().GetValue("Restricted", ValueKind.Boolean, false);
     }
 
-    public void axf(bool stop)
+    public void SetStopRequested(bool stop)
     {
         this.stopRequested = stop;
     }
 
-    public bool bny()
+    public bool IsStopRequested()
     {
         return this.stopRequested;
     }
@@ -125,7 +125,7 @@ internal sealed class AppContext : Form
         MessageBox.Show(this, message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
     }
 
-    public DialogResult axe(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+    public DialogResult ShowMessage(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
     {
         return MessageBox.Show(this, text, caption, buttons, icon);
     }
@@ -133,12 +133,12 @@ internal sealed class AppContext : Form
     /// <summary>
     /// The status text for an option the user may not run.
     /// </summary>
-    public string boi(string text, bool flag)
+    public string GetRefusalText(string text, bool flag)
     {
         return text;
     }
 
-    public string bog(string code)
+    public string NormalizeCode(string code)
     {
         return code.Trim();
     }

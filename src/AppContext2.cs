@@ -109,12 +109,12 @@ internal sealed class AppContext2 : SyncTaskBase
     }
 
     /// <summary>
-    /// This calls axf(true), and Run calls axf(false) before it begins. The form is disposed and
+    /// This calls SetStopRequested(true), and Run calls SetStopRequested(false) before it begins. The form is disposed and
     /// the field cleared, so calling this a second time does nothing more.
     /// </summary>
     public void CloseProgressForm()
     {
-        this.Context.axf(true);
+        this.Context.SetStopRequested(true);
         if (this._form != null)
         {
             this._form.Close();
@@ -125,16 +125,16 @@ internal sealed class AppContext2 : SyncTaskBase
 
     public void Run()
     {
-        this.Context.axf(false);
-        this.Context.bns().bot();
-        // IsBusy ends up true when the checks fail or are cancelled. The call to bor() always
-        // follows bot(), except when an exception is thrown.
+        this.Context.SetStopRequested(false);
+        this.Context.GetDatabase().Open();
+        // IsBusy ends up true when the checks fail or are cancelled. The call to Close() always
+        // follows Open(), except when an exception is thrown.
         this.IsBusy = !this.RunChecks();
-        if (this.Context.bny())
+        if (this.Context.IsStopRequested())
         {
             this.StatusText = ResourceStrings.ye(1574668870);
         }
-        this.Context.bns().bor();
+        this.Context.GetDatabase().Close();
     }
 
     private bool RunChecks()
@@ -156,86 +156,86 @@ internal sealed class AppContext2 : SyncTaskBase
 
     private bool Fail(int messageId)
     {
-        this.StatusText = this.Context.boi(ResourceStrings.ye(messageId), false);
+        this.StatusText = this.Context.GetRefusalText(ResourceStrings.ye(messageId), false);
         return false;
     }
 
     /// <summary>
     /// Checks stop at the first option the user has no right to run. That option's message becomes
-    /// the status text. The first five checks read a different permission depending on bos().
+    /// the status text. The first five checks read a different permission depending on IsKitMode().
     /// </summary>
     private bool ValidatePrerequisites()
     {
-        if (!this.Context.bnt().bit(ResourceStrings.ye(1574682638)))
+        if (!this.Context.GetRights().HasRight(ResourceStrings.ye(1574682638)))
         {
             return this.Fail(1574682649);
         }
         if (this.Rules.IncludeTotals())
         {
-            if (this.Context.bns().bos())
+            if (this.Context.GetDatabase().IsKitMode())
             {
-                if ((int)this.Context.bnt().aat() == 0)
+                if ((int)this.Context.GetRights().aat() == 0)
                 {
                     return this.Fail(1574697007);
                 }
             }
-            else if ((int)this.Context.bnt().abi() == 0)
+            else if ((int)this.Context.GetRights().abi() == 0)
             {
                 return this.Fail(1574697007);
             }
         }
         if (this.Rules.IncludeDetails())
         {
-            if (this.Context.bns().bos())
+            if (this.Context.GetDatabase().IsKitMode())
             {
-                if ((int)this.Context.bnt().aau() == 0)
+                if ((int)this.Context.GetRights().aau() == 0)
                 {
                     return this.Fail(1574696977);
                 }
             }
-            else if ((int)this.Context.bnt().abj() == 0)
+            else if ((int)this.Context.GetRights().abj() == 0)
             {
                 return this.Fail(1574696977);
             }
         }
         if (this.Rules.IncludeNotes())
         {
-            if (this.Context.bns().bos())
+            if (this.Context.GetDatabase().IsKitMode())
             {
-                if ((int)this.Context.bnt().aav() == 0)
+                if ((int)this.Context.GetRights().aav() == 0)
                 {
                     return this.Fail(1574697082);
                 }
             }
-            else if ((int)this.Context.bnt().abk() == 0)
+            else if ((int)this.Context.GetRights().abk() == 0)
             {
                 return this.Fail(1574697082);
             }
         }
         if (this.Rules.IncludeHeader())
         {
-            if (this.Context.bns().bos())
+            if (this.Context.GetDatabase().IsKitMode())
             {
-                if ((int)this.Context.bnt().aaw() == 0)
+                if ((int)this.Context.GetRights().aaw() == 0)
                 {
                     return this.Fail(1574697055);
                 }
             }
-            else if ((int)this.Context.bnt().abl() == 0)
+            else if ((int)this.Context.GetRights().abl() == 0)
             {
                 return this.Fail(1574697055);
             }
         }
         if (this.Rules.IncludeFooter())
         {
-            if (this.Context.bns().bos())
+            if (this.Context.GetDatabase().IsKitMode())
             {
-                if ((int)this.Context.bnt().aas() == 0)
+                if ((int)this.Context.GetRights().aas() == 0)
                 {
                     return this.Fail(1574697350);
                 }
             }
-            else if ((int)this.Context.bnt().abh() == 0)
+            else if ((int)this.Context.GetRights().abh() == 0)
             {
                 return this.Fail(1574697350);
             }
@@ -243,40 +243,40 @@ internal sealed class AppContext2 : SyncTaskBase
         // All seven Display options rely on one permission, so losing it blocks any of them.
         if (this.Rules.ShowZeroRows() || this.Rules.ShowPercentages() || this.Rules.ShowCharts() || this.Rules.ShowLegend() || this.Rules.UseCompactLayout() || this.Rules.PrintOnLoad() || this.Rules.ExportCsv())
         {
-            if ((int)this.Context.bnt().biv() == 0)
+            if ((int)this.Context.GetRights().biv() == 0)
             {
                 return this.Fail(1574697464);
             }
         }
-        if (this.Rules.GroupByDate() && (int)this.Context.bnt().biq() == 0)
+        if (this.Rules.GroupByDate() && (int)this.Context.GetRights().biq() == 0)
         {
             return this.Fail(1574697260);
         }
-        if (this.Rules.SortAscending() && (int)this.Context.bnt().aap() == 0)
+        if (this.Rules.SortAscending() && (int)this.Context.GetRights().aap() == 0)
         {
             return this.Fail(1574697239);
         }
-        if (this.Rules.ShowGridLines() && (int)this.Context.bnt().aax() == 0)
+        if (this.Rules.ShowGridLines() && (int)this.Context.GetRights().aax() == 0)
         {
             return this.Fail(1574682747);
         }
-        if (this.Rules.AutoRefresh() && (int)this.Context.bnt().aba() == 0)
+        if (this.Rules.AutoRefresh() && (int)this.Context.GetRights().aba() == 0)
         {
             return this.Fail(1574683046);
         }
-        if (this.Rules.ConfirmDelete() && (int)this.Context.bnt().aay() == 0)
+        if (this.Rules.ConfirmDelete() && (int)this.Context.GetRights().aay() == 0)
         {
             return this.Fail(1574683069);
         }
-        if (this.Rules.ShowSubtotals() && (int)this.Context.bnt().abb() == 0)
+        if (this.Rules.ShowSubtotals() && (int)this.Context.GetRights().abb() == 0)
         {
             return this.Fail(1574683029);
         }
-        if (this.Rules.ShowRowNumbers() && (int)this.Context.bnt().abc() == 0)
+        if (this.Rules.ShowRowNumbers() && (int)this.Context.GetRights().abc() == 0)
         {
             return this.Fail(1574683134);
         }
-        if (this.Rules.HighlightNegatives() && (int)this.Context.bnt().aaz() == 0)
+        if (this.Rules.HighlightNegatives() && (int)this.Context.GetRights().aaz() == 0)
         {
             return this.Fail(1574683095);
         }
@@ -312,7 +312,7 @@ internal sealed class AppContext2 : SyncTaskBase
             // Cancellation is checked before each step, after the progress report, and for each
             // record read. On cancellation the method returns false at once, and the rows added so
             // far stay in the table.
-            if (this.Context.bny())
+            if (this.Context.IsStopRequested())
             {
                 return result;
             }
@@ -630,92 +630,92 @@ internal sealed class AppContext2 : SyncTaskBase
             }
 
             this.Worker.ReportProgress(0, string.Format(ResourceStrings.ye(1574649100), caption));
-            if (this.Context.bny())
+            if (this.Context.IsStopRequested())
             {
                 return result;
             }
 
             // Every query is limited by the same two base conditions. The conditions that follow
-            // are joined to them through gw(), so their order decides how the final condition is
+            // are joined to them through AppendAnd(), so their order decides how the final condition is
             // built.
             string[] baseConditions = new string[]
             {
-                string.Format(ResourceStrings.ye(1574667264), this.Context.bns().boq().apw),
+                string.Format(ResourceStrings.ye(1574667264), this.Context.GetDatabase().GetCompany().Code),
                 string.Format(ResourceStrings.ye(1574649201), keyColumn)
             };
-            CommandText condition = QueryExecutor.ParamBuilder.ajc(baseConditions);
+            CommandText condition = QueryExecutor.ParamBuilder.Join(baseConditions);
             if (kind == ReportKind.Display)
             {
-                condition.gw();
+                condition.AppendAnd();
                 string[] displayConditions = new string[] { string.Format(ResourceStrings.ye(1574649153), filterValue) };
-                QueryExecutor.ParamBuilder.ajc(ref condition, displayConditions);
+                QueryExecutor.ParamBuilder.Join(ref condition, displayConditions);
             }
             if (kind == ReportKind.Settings)
             {
-                condition.gw();
+                condition.AppendAnd();
                 string[] settingsConditions = new string[] { string.Format(ResourceStrings.ye(1574649175), filterValue) };
-                QueryExecutor.ParamBuilder.ajc(ref condition, settingsConditions);
+                QueryExecutor.ParamBuilder.Join(ref condition, settingsConditions);
             }
-            // The two date conditions are enclosed by gu() and gv(), so the range forms one group
+            // The two date conditions are enclosed by OpenGroup() and CloseGroup(), so the range forms one group
             // inside the condition. Both bounds apply to the date column of the current step.
             if (this.Rules.ShowTrend())
             {
-                condition.gw();
-                condition.gu();
+                condition.AppendAnd();
+                condition.OpenGroup();
                 string[] rangeConditions = new string[]
                 {
-                    string.Format(ResourceStrings.ye(1574649518), dateColumn, QueryExecutor.ParamBuilder.ajd(this.Rules.StartDate())),
-                    string.Format(ResourceStrings.ye(1574649535), dateColumn, QueryExecutor.ParamBuilder.ajd(this.Rules.EndDate()))
+                    string.Format(ResourceStrings.ye(1574649518), dateColumn, QueryExecutor.ParamBuilder.FormatDate(this.Rules.StartDate())),
+                    string.Format(ResourceStrings.ye(1574649535), dateColumn, QueryExecutor.ParamBuilder.FormatDate(this.Rules.EndDate()))
                 };
-                QueryExecutor.ParamBuilder.ajc(ref condition, rangeConditions);
-                condition.gv();
+                QueryExecutor.ParamBuilder.Join(ref condition, rangeConditions);
+                condition.CloseGroup();
             }
             if (!string.IsNullOrEmpty(flagColumn) && !this.Rules.Enabled())
             {
-                condition.gw();
+                condition.AppendAnd();
                 string[] flagConditions = new string[] { string.Format(ResourceStrings.ye(1574697492), flagColumn) };
-                QueryExecutor.ParamBuilder.ajc(ref condition, flagConditions);
+                QueryExecutor.ParamBuilder.Join(ref condition, flagConditions);
             }
 
-            DataCommand reader = QueryExecutor.ajb((DbConnection)this.Context.bns().bop(), query, condition, (QueryOptions)null, (ParameterSet)null, 0, -1);
+            DataCommand reader = QueryExecutor.Select((DbConnection)this.Context.GetDatabase().GetMainConnection(), query, condition, (QueryOptions)null, (ParameterSet)null, 0, -1);
             // A null reader is skipped as if the step were off. It does not count as a failure, so
             // the method can still return true.
             if (reader == null)
             {
                 continue;
             }
-            // This is a do/while loop. The first record is read before bal() is called, so the
+            // This is a do/while loop. The first record is read before MoveNext() is called, so the
             // reader is taken to be on a row already when it is returned.
             do
             {
-                if (this.Context.bny())
+                if (this.Context.IsStopRequested())
                 {
                     return result;
                 }
                 // Only records whose status is not Ok get a row. Each row receives a new Guid, so
                 // the same record found by two steps shows up twice.
-                RowStatus status = this.GetRowStatus(code, reader.bal(keyColumn).AsString(), reader.bal(amountColumn).AsDecimal());
+                RowStatus status = this.GetRowStatus(code, reader.GetField(keyColumn).AsString(), reader.GetField(amountColumn).AsDecimal());
                 if (status != RowStatus.Ok)
                 {
                     DataRow row = table.NewRow();
                     row[ResourceStrings.ye(1574679618)] = Guid.NewGuid();
-                    row[ResourceStrings.ye(1574668051)] = reader.bal(keyColumn).AsString();
-                    row[ResourceStrings.ye(1574667946)] = reader.bal(numberColumn).AsInt();
-                    row[ResourceStrings.ye(1574682901)] = reader.bal(dateColumn).AsDate();
+                    row[ResourceStrings.ye(1574668051)] = reader.GetField(keyColumn).AsString();
+                    row[ResourceStrings.ye(1574667946)] = reader.GetField(numberColumn).AsInt();
+                    row[ResourceStrings.ye(1574682901)] = reader.GetField(dateColumn).AsDate();
                     // When the step has no reference column, the cell gets an empty string instead
                     // of a read, so the column is never null for such steps.
-                    row[ResourceStrings.ye(1574649484)] = string.IsNullOrEmpty(referenceColumn) ? string.Empty : reader.bal(referenceColumn).AsString();
-                    row[ResourceStrings.ye(1574682957)] = reader.bal(nameColumn).AsString();
-                    row[ResourceStrings.ye(1574682888)] = reader.bal(amountColumn).AsDecimal();
-                    row[ResourceStrings.ye(1574667653)] = reader.bal(userColumn).AsString();
+                    row[ResourceStrings.ye(1574649484)] = string.IsNullOrEmpty(referenceColumn) ? string.Empty : reader.GetField(referenceColumn).AsString();
+                    row[ResourceStrings.ye(1574682957)] = reader.GetField(nameColumn).AsString();
+                    row[ResourceStrings.ye(1574682888)] = reader.GetField(amountColumn).AsDecimal();
+                    row[ResourceStrings.ye(1574667653)] = reader.GetField(userColumn).AsString();
                     row[ResourceStrings.ye(1574649503)] = description;
                     row[ResourceStrings.ye(1574649590)] = (int)status;
-                    row[ResourceStrings.ye(1574683201)] = reader.bal(groupColumn).AsString();
+                    row[ResourceStrings.ye(1574683201)] = reader.GetField(groupColumn).AsString();
                     row[ResourceStrings.ye(1574649543)] = code;
                     table.Rows.Add(row);
                 }
             }
-            while (reader.bal());
+            while (reader.MoveNext());
         }
         // The method returns true only after all twenty steps finish without cancellation. Steps
         // skipped or with no reader still count as finished.
@@ -733,17 +733,17 @@ internal sealed class AppContext2 : SyncTaskBase
         string lastUser = string.Empty;
         string lastState = string.Empty;
         ParameterSet parameters = new ParameterSet();
-        parameters.adf(ResourceStrings.ye(1574679618), ParameterKind.Guid);
-        var connection = this.Context.bns().boo();
+        parameters.Add(ResourceStrings.ye(1574679618), ParameterKind.Guid);
+        var connection = this.Context.GetDatabase().GetHistoryConnection();
         string query = ResourceStrings.ye(1574649559);
         string[] conditions = new string[]
         {
-            string.Format(ResourceStrings.ye(1574649376), this.Context.bns().ayu()),
-            string.Format(ResourceStrings.ye(1574649397), this.Context.bns().ayv()),
+            string.Format(ResourceStrings.ye(1574649376), this.Context.GetDatabase().GetCompanyCode()),
+            string.Format(ResourceStrings.ye(1574649397), this.Context.GetDatabase().GetYear()),
             string.Format(ResourceStrings.ye(1574649355), code),
             string.Format(ResourceStrings.ye(1574649373), key)
         };
-        DataCommand reader = QueryExecutor.ajb((DbConnection)connection, query, QueryExecutor.ParamBuilder.ajc(conditions), (QueryOptions)null, parameters, 0, -1);
+        DataCommand reader = QueryExecutor.Select((DbConnection)connection, query, QueryExecutor.ParamBuilder.Join(conditions), (QueryOptions)null, parameters, 0, -1);
         if (reader != null)
         {
             // If the Saved option is on, history rows dated before the day of the last run are
@@ -751,28 +751,28 @@ internal sealed class AppContext2 : SyncTaskBase
             // count.
             do
             {
-                if (this.Rules.IsSaved() && reader.bal(ResourceStrings.ye(1574668172)).AsDate() < this.Rules.LastRun().Date)
+                if (this.Rules.IsSaved() && reader.GetField(ResourceStrings.ye(1574668172)).AsDate() < this.Rules.LastRun().Date)
                 {
                     continue;
                 }
                 // A state mismatch is set only while the status is still Ok. It never replaces an
                 // amount mismatch, but an amount mismatch found later replaces it.
-                if (reader.bal(ResourceStrings.ye(1574649461)).AsString() != ResourceStrings.ye(1574683630) && status == RowStatus.Ok)
+                if (reader.GetField(ResourceStrings.ye(1574649461)).AsString() != ResourceStrings.ye(1574683630) && status == RowStatus.Ok)
                 {
                     status = RowStatus.StateMismatch;
                 }
                 // This is an exact decimal comparison. For example, 10.00 and 10.0 count as equal,
                 // because decimal equality ignores the scale.
-                if (reader.bal(ResourceStrings.ye(1574649415)).AsDecimal() != amount)
+                if (reader.GetField(ResourceStrings.ye(1574649415)).AsDecimal() != amount)
                 {
                     status = RowStatus.AmountMismatch;
                 }
                 // Last state and last user hold the values of the last history row not skipped, so
                 // they depend on the order the query returns rows in.
-                lastState = reader.bal(ResourceStrings.ye(1574649461)).AsString();
-                lastUser = reader.bal(ResourceStrings.ye(1574649426)).AsString();
+                lastState = reader.GetField(ResourceStrings.ye(1574649461)).AsString();
+                lastUser = reader.GetField(ResourceStrings.ye(1574649426)).AsString();
             }
-            while (reader.bal());
+            while (reader.MoveNext());
         }
         // The state of the latest row wins over any mismatch. If no history row was read, last
         // state stays empty and this test is false.
@@ -783,7 +783,7 @@ internal sealed class AppContext2 : SyncTaskBase
         // When the Filtered option is on, a record whose last change was made by the current user
         // is reported as Ok, whatever was found before. The names are compared without regard to
         // case, using ToLower.
-        if (this.Rules.IsFiltered() && lastUser.ToLower() == this.Context.bnt().aam().ToLower())
+        if (this.Rules.IsFiltered() && lastUser.ToLower() == this.Context.GetRights().GetUserName().ToLower())
         {
             status = RowStatus.Ok;
         }

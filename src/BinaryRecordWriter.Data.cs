@@ -19,7 +19,7 @@ public sealed partial class BinaryRecordWriter
     /// <summary>
     /// Appends the block to the record stream as it is.
     /// </summary>
-    private void mf(byte[] block)
+    private void Write(byte[] block)
     {
         _ms.Write(block, 0, block.Length);
     }
@@ -28,10 +28,10 @@ public sealed partial class BinaryRecordWriter
     /// Appends the text as its UTF-8 byte count (four bytes, machine byte order) followed by
     /// the bytes.
     /// </summary>
-    private void mf(string text)
+    private void Write(string text)
     {
         byte[] bytes = Encoding.UTF8.GetBytes(text);
-        mf(BitConverter.GetBytes(bytes.Length));
-        mf(bytes);
+        Write(BitConverter.GetBytes(bytes.Length));
+        Write(bytes);
     }
 }

@@ -41,20 +41,20 @@ public sealed partial class BinaryRecordWriter
         {
             // A null block is written as 16 zero bytes, so the header layout stays the same either
             // way.
-            mf(new byte[16]);
+            Write(new byte[16]);
         }
         else
         {
-            mf(firstBlock);
+            Write(firstBlock);
         }
         if (secondBlock == null)
         {
-            mf(new byte[16]);
+            Write(new byte[16]);
         }
         else
         {
-            mf(secondBlock);
+            Write(secondBlock);
         }
-        mf(name);
+        Write(name);
     }
 }

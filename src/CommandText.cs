@@ -8,17 +8,17 @@ internal sealed class CommandText
 {
     private StringBuilder text = new StringBuilder();
 
-    public void gw()
+    public void AppendAnd()
     {
         this.text.Append(" AND ");
     }
 
-    public void gu()
+    public void OpenGroup()
     {
         this.text.Append("(");
     }
 
-    public void gv()
+    public void CloseGroup()
     {
         this.text.Append(")");
     }

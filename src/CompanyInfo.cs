@@ -5,7 +5,7 @@ using System;
 /// </summary>
 internal sealed class CompanyInfo
 {
-    public string apw;
-    public DateTime apx;
-    public DateTime apy;
+    public string Code;
+    public DateTime StartDate;
+    public DateTime EndDate;
 }

@@ -14,7 +14,7 @@ internal sealed class DataCommand
         this.table = table;
     }
 
-    public int bak
+    public int RowCount
     {
         get { return this.table.Rows.Count; }
     }
@@ -22,7 +22,7 @@ internal sealed class DataCommand
     /// <summary>
     /// Moves to the next row; false when there is none.
     /// </summary>
-    public bool bal()
+    public bool MoveNext()
     {
         this.position++;
         return this.position < this.table.Rows.Count;
@@ -31,7 +31,7 @@ internal sealed class DataCommand
     /// <summary>
     /// The field of the current row as a value of the kind it holds.
     /// </summary>
-    public ColumnMeta bal(string column)
+    public ColumnMeta GetField(string column)
     {
         object value = this.table.Rows[this.position][column];
         if (value is long)

@@ -20,17 +20,17 @@ internal sealed class DataContext
         this.filter = label;
     }
 
-    public AppContext kk()
+    public AppContext GetContext()
     {
         return this.context;
     }
 
-    public DataTable bev()
+    public DataTable GetTable()
     {
         return this.table;
     }
 
-    public string bew()
+    public string GetFilter()
     {
         return this.filter;
     }
@@ -38,7 +38,7 @@ internal sealed class DataContext
     /// <summary>
     /// Shows the selection modally; ticks are written into the table rows as they are made.
     /// </summary>
-    public void bex()
+    public void ShowSelection()
     {
         using (SelectionForm selectionForm = new SelectionForm())
         {

@@ -27,7 +27,7 @@ internal sealed class DataSetBuilder
         table.Columns.Add("Company", typeof(string));
         table.Columns.Add("User", typeof(string));
         table.Columns.Add("Date", typeof(DateTime));
-        table.Rows.Add(this.context.bns().boq().apw, this.context.bnt().aam(), DateTime.Now);
+        table.Rows.Add(this.context.GetDatabase().GetCompany().Code, this.context.GetRights().GetUserName(), DateTime.Now);
         result.Tables.Add(table);
         return result;
     }

@@ -47,7 +47,7 @@ internal sealed class DbConnection
     /// <summary>
     /// Deletes the rows of table that the where text matches and returns their number.
     /// </summary>
-    public int ajo(string table, CommandText where)
+    public int Delete(string table, CommandText where)
     {
         using (SqliteCommand command = this.CreateCommand("DELETE FROM " + table + Where(where)))
         {
@@ -55,12 +55,12 @@ internal sealed class DbConnection
         }
     }
 
-    public void ajp()
+    public void BeginTransaction()
     {
         this.transaction = this.Connection.BeginTransaction();
     }
 
-    public void ajq()
+    public void Commit()
     {
         this.transaction.Commit();
         this.transaction = null;

@@ -29,14 +29,14 @@ internal sealed class DbSession
     /// </summary>
     private string FilePath(string key, string defaultName)
     {
-        return Path.Combine(Path.GetDirectoryName(Path.GetFullPath(this.context.axg())), (string)this.Setting(key, ValueKind.Text, defaultName));
+        return Path.Combine(Path.GetDirectoryName(Path.GetFullPath(this.context.GetSettingsFile())), (string)this.Setting(key, ValueKind.Text, defaultName));
     }
 
     /// <summary>
     /// Opens the connections and reads the company. A missing database file is created from
     /// Schema.sql.
     /// </summary>
-    public void bot()
+    public void Open()
     {
         string file = this.FilePath("File", "Enterprise.db");
         bool missing = !File.Exists(file);
@@ -52,31 +52,31 @@ internal sealed class DbSession
         this.history = historyFile == file ? this.main : new DbConnection(historyFile);
         int year = (int)this.Setting("Year", ValueKind.Integer, DateTime.Today.Year);
         this.company = new CompanyInfo();
-        this.company.apw = (string)this.Setting("Company", ValueKind.Text, "1");
-        this.company.apx = new DateTime(year, 1, 1);
-        this.company.apy = new DateTime(year, 12, 31);
+        this.company.Code = (string)this.Setting("Company", ValueKind.Text, "1");
+        this.company.StartDate = new DateTime(year, 1, 1);
+        this.company.EndDate = new DateTime(year, 12, 31);
     }
 
-    public void bor()
+    public void Close()
     {
         this.main.Close();
         this.history.Close();
     }
 
-    public DbConnection bop()
+    public DbConnection GetMainConnection()
     {
         if (this.main == null)
         {
-            this.bot();
+            this.Open();
         }
         return this.main;
     }
 
-    public DbConnection boo()
+    public DbConnection GetHistoryConnection()
     {
         if (this.history == null)
         {
-            this.bot();
+            this.Open();
         }
         return this.history;
     }
@@ -84,7 +84,7 @@ internal sealed class DbSession
     /// <summary>
     /// Kit mode: the modules read kits instead of material lists.
     /// </summary>
-    public bool bos()
+    public bool IsKitMode()
     {
         return (bool)this.Setting("Kits", ValueKind.Boolean, false);
     }
@@ -92,31 +92,31 @@ internal sealed class DbSession
     /// <summary>
     /// The company read when the session was opened, so the rows of a run need no settings read.
     /// </summary>
-    public CompanyInfo boq()
+    public CompanyInfo GetCompany()
     {
         if (this.company == null)
         {
-            this.bot();
+            this.Open();
         }
         return this.company;
     }
 
-    public string ayu()
+    public string GetCompanyCode()
     {
-        return this.boq().apw;
+        return this.GetCompany().Code;
     }
 
-    public string ayv()
+    public string GetYear()
     {
-        return this.boq().apx.Year.ToString(CultureInfo.InvariantCulture);
+        return this.GetCompany().StartDate.Year.ToString(CultureInfo.InvariantCulture);
     }
 
-    public string ayx()
+    public string GetDescription()
     {
         return (string)this.Setting("Description", ValueKind.Text, this.FilePath("File", "Enterprise.db"));
     }
 
-    public string ayy()
+    public string GetCurrencySymbol()
     {
         return CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol;
     }

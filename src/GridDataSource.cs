@@ -23,7 +23,7 @@ internal sealed class GridDataSource
     /// <summary>
     /// Shows the history as a modal dialog.
     /// </summary>
-    public void bjk()
+    public void ShowHistory()
     {
         using (GridDialog dialog = new GridDialog())
         {
@@ -36,7 +36,7 @@ internal sealed class GridDataSource
     /// The history rows in the order GetRowStatus reads them, with the columns GridDialog shows.
     /// Each cell keeps the kind of value the query gives for it.
     /// </summary>
-    public DataTable bjj()
+    public DataTable LoadHistory()
     {
         string[] columns = new string[]
         {
@@ -53,15 +53,15 @@ internal sealed class GridDataSource
             table.Columns.Add(column, typeof(object));
         }
         ParameterSet parameters = new ParameterSet();
-        parameters.adf(ResourceStrings.ye(1574679618), ParameterKind.Guid);
+        parameters.Add(ResourceStrings.ye(1574679618), ParameterKind.Guid);
         string[] conditions = new string[]
         {
-            string.Format(ResourceStrings.ye(1574649376), this.context.bns().ayu()),
-            string.Format(ResourceStrings.ye(1574649397), this.context.bns().ayv()),
+            string.Format(ResourceStrings.ye(1574649376), this.context.GetDatabase().GetCompanyCode()),
+            string.Format(ResourceStrings.ye(1574649397), this.context.GetDatabase().GetYear()),
             string.Format(ResourceStrings.ye(1574649355), this.code),
             string.Format(ResourceStrings.ye(1574649373), this.key)
         };
-        DataCommand reader = QueryExecutor.ajb(this.context.bns().boo(), ResourceStrings.ye(1574649559), QueryExecutor.ParamBuilder.ajc(conditions), (QueryOptions)null, parameters, 0, -1);
+        DataCommand reader = QueryExecutor.Select(this.context.GetDatabase().GetHistoryConnection(), ResourceStrings.ye(1574649559), QueryExecutor.ParamBuilder.Join(conditions), (QueryOptions)null, parameters, 0, -1);
         if (reader == null)
         {
             return table;
@@ -71,11 +71,11 @@ internal sealed class GridDataSource
             DataRow row = table.NewRow();
             foreach (string column in columns)
             {
-                row[column] = this.Value(reader.bal(column));
+                row[column] = this.Value(reader.GetField(column));
             }
             table.Rows.Add(row);
         }
-        while (reader.bal());
+        while (reader.MoveNext());
         return table;
     }
 

@@ -44,7 +44,7 @@ internal sealed class GridDialog : Form
 
     /// <summary>
     /// Runs on Load instead of in the constructor, so the data source must be set through
-    /// SetGridDataSource before the form is shown or bjj is called on null.
+    /// SetGridDataSource before the form is shown or LoadHistory is called on null.
     /// </summary>
     private void ConfigureGrid()
     {
@@ -82,7 +82,7 @@ internal sealed class GridDialog : Form
         // columns.
         this.bindingSource = new BindingSource()
         {
-            DataSource = this.GetGridDataSource().bjj()
+            DataSource = this.GetGridDataSource().LoadHistory()
         };
         this.grid.dgwMain.DataSource = this.bindingSource;
     }

@@ -102,7 +102,7 @@ internal sealed class MainForm : Form
         grid.AddColumn(ResourceStrings.ye(1574682957), ResourceStrings.ye(1574645136), true, 250);
         // This column is right-aligned and its header text is built with a format string from the
         // context, unlike the plain columns.
-        grid.AddColumn(ResourceStrings.ye(1574682888), string.Format(ResourceStrings.ye(1574645222), GetContext().Context.bns().ayy()), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, ResourceStrings.ye(1574649714), true, 120);
+        grid.AddColumn(ResourceStrings.ye(1574682888), string.Format(ResourceStrings.ye(1574645222), GetContext().Context.GetDatabase().GetCurrencySymbol()), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, ResourceStrings.ye(1574649714), true, 120);
         grid.AddColumn(ResourceStrings.ye(1574667653), ResourceStrings.ye(1574667653), true, 250);
         grid.AddColumn(ResourceStrings.ye(1574649503), ResourceStrings.ye(1574645201), true, 140);
         grid.AddColumn(ResourceStrings.ye(1574683201), ResourceStrings.ye(1574683201), true, 140);
@@ -243,7 +243,7 @@ internal sealed class MainForm : Form
         // would throw.
         var row = ((DataRowView)bindingSource.Current).Row;
         var objf = new GridDataSource(GetContext().Context, row[ResourceStrings.ye(1574649543)].ToString(), row[ResourceStrings.ye(1574668051)].ToString());
-        objf.bjk();
+        objf.ShowHistory();
         Cursor = Cursors.Default;
     }
 

@@ -54,7 +54,7 @@ internal sealed class MessageForm : Form
 
     private void OnLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
     {
-        GetSession().axf(true);
+        GetSession().SetStopRequested(true);
     }
 
     private void OnFormShown(object sender, EventArgs e)

@@ -1,6 +1,6 @@
 /// <summary>
 /// The ten switches of a migration run, edited by OptionsForm2 and read by MigrationRunner, and the
-/// main window that shows the dialog's messages. Option 1 is read by bdv() and written by hk(bool).
+/// main window that shows the dialog's messages.
 /// </summary>
 internal sealed class MigrationOptions
 {
@@ -21,97 +21,97 @@ internal sealed class MigrationOptions
 		this.host = host;
 	}
 
-	public AppContext hk()
+	public AppContext GetHost()
 	{
 		return this.host;
 	}
 
-	public bool bdv()
+	public bool GetOption1()
 	{
 		return this.option1;
 	}
 
-	public void hk(bool value)
+	public void SetOption1(bool value)
 	{
 		this.option1 = value;
 	}
 
-	public bool hl()
+	public bool GetOption2()
 	{
 		return this.option2;
 	}
 
-	public void hl(bool value)
+	public void SetOption2(bool value)
 	{
 		this.option2 = value;
 	}
 
-	public bool hm()
+	public bool GetOption3()
 	{
 		return this.option3;
 	}
 
-	public void hm(bool value)
+	public void SetOption3(bool value)
 	{
 		this.option3 = value;
 	}
 
-	public bool hn()
+	public bool GetOption4()
 	{
 		return this.option4;
 	}
 
-	public void hn(bool value)
+	public void SetOption4(bool value)
 	{
 		this.option4 = value;
 	}
 
-	public bool ho()
+	public bool GetOption5()
 	{
 		return this.option5;
 	}
 
-	public void ho(bool value)
+	public void SetOption5(bool value)
 	{
 		this.option5 = value;
 	}
 
-	public bool hp()
+	public bool GetOption6()
 	{
 		return this.option6;
 	}
 
-	public void hp(bool value)
+	public void SetOption6(bool value)
 	{
 		this.option6 = value;
 	}
 
-	public bool hq()
+	public bool GetOption7()
 	{
 		return this.option7;
 	}
 
-	public void hq(bool value)
+	public void SetOption7(bool value)
 	{
 		this.option7 = value;
 	}
 
-	public bool hr()
+	public bool GetOption8()
 	{
 		return this.option8;
 	}
 
-	public void hr(bool value)
+	public void SetOption8(bool value)
 	{
 		this.option8 = value;
 	}
 
-	public bool hs()
+	public bool GetOption9()
 	{
 		return this.option9;
 	}
 
-	public void hs(bool value)
+	public void SetOption9(bool value)
 	{
 		this.option9 = value;
 	}
@@ -119,12 +119,12 @@ internal sealed class MigrationOptions
 	/// <summary>
 	/// Dry run: the phases only count rows and nothing is written.
 	/// </summary>
-	public bool ht()
+	public bool GetDryRun()
 	{
 		return this.dryRun;
 	}
 
-	public void ht(bool value)
+	public void SetDryRun(bool value)
 	{
 		this.dryRun = value;
 	}

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 /// <summary>
 /// Upgrades stored data in steps: prerequisite checks, two optional phases, then report copying.
-/// Any step returning false ends the run, and Run turns that into Cancelled. When ht() is set,
+/// Any step returning false ends the run, and Run turns that into Cancelled. When GetDryRun() is set,
 /// report writes are skipped and the phases only count rows.
 /// </summary>
 internal sealed class MigrationRunner : SyncTaskBase
@@ -101,7 +101,7 @@ internal sealed class MigrationRunner : SyncTaskBase
 	{
 		bool result = false;
 		this.progressForm = new ProgressForm();
-		this.progressForm.apt(this);
+		this.progressForm.SetRunner(this);
 		// TopLevel must be false before Parent is set, because a top-level form cannot be placed
 		// inside another control.
 		this.progressForm.TopLevel = false;
@@ -109,8 +109,8 @@ internal sealed class MigrationRunner : SyncTaskBase
 		this.progressForm.FormBorderStyle = FormBorderStyle.None;
 		this.progressForm.Dock = DockStyle.Fill;
 		Application.DoEvents();
-		// If bmh() returns false, the form stays created but hidden and false is returned.
-		if (!this.progressForm.bmh())
+		// If ShowLog() returns false, the form stays created but hidden and false is returned.
+		if (!this.progressForm.ShowLog())
 		{
 			return result;
 		}
@@ -122,7 +122,7 @@ internal sealed class MigrationRunner : SyncTaskBase
 
 	public void Close()
 	{
-		this.GetContext().axf(true);
+		this.GetContext().SetStopRequested(true);
 		if (this.progressForm != null)
 		{
 			this.progressForm.Close();
@@ -137,24 +137,24 @@ internal sealed class MigrationRunner : SyncTaskBase
 
 	public void Run()
 	{
-		this.GetContext().axf(false);
-		// bot() and bor() bracket the whole migration. bor() runs whether the steps succeed,
+		this.GetContext().SetStopRequested(false);
+		// Open() and Close() bracket the whole migration. Close() runs whether the steps succeed,
 		// stop or throw.
-		this.GetContext().bns().bot();
+		this.GetContext().GetDatabase().Open();
 		try
 		{
 			// Cancelled becomes true when any step returns false, including a failed prerequisite,
-			// not only when bny() stops the run.
+			// not only when IsStopRequested() stops the run.
 			this.SetCancelled(!this.RunMigration());
 			// This status overwrites any message a failed check has already set.
-			if (this.GetContext().bny())
+			if (this.GetContext().IsStopRequested())
 			{
 				this.SetStatusText(ResourceStrings.ye(1574668870));
 			}
 		}
 		finally
 		{
-			this.GetContext().bns().bor();
+			this.GetContext().GetDatabase().Close();
 		}
 	}
 
@@ -175,30 +175,30 @@ internal sealed class MigrationRunner : SyncTaskBase
 		}
 		this.log.Clear();
 		this.AppendLog(ResourceStrings.ye(1574643776));
-		this.AppendLog(string.Format(ResourceStrings.ye(1574698774), this.GetContext().bns().ayx()));
-		this.AppendLog(string.Format(ResourceStrings.ye(1574698852), this.GetContext().bns().boq().apw));
+		this.AppendLog(string.Format(ResourceStrings.ye(1574698774), this.GetContext().GetDatabase().GetDescription()));
+		this.AppendLog(string.Format(ResourceStrings.ye(1574698852), this.GetContext().GetDatabase().GetCompany().Code));
 		this.AppendLog(string.Format(ResourceStrings.ye(1574698825), DateTime.Now.ToString()));
-		if (this.GetOptions().ht())
+		if (this.GetOptions().GetDryRun())
 		{
 			this.AppendLog(string.Empty);
 			this.AppendLog(ResourceStrings.ye(1574644099));
 			this.AppendLog(string.Empty);
 		}
 		// Order is phase First, then Second, then reports. Each phase runs only when its option is
-		// set, and bny() is checked between steps so a stop skips the rest.
-		if (this.GetOptions().hs() && !this.RunPhase(PhaseKind.First))
+		// set, and IsStopRequested() is checked between steps so a stop skips the rest.
+		if (this.GetOptions().GetOption9() && !this.RunPhase(PhaseKind.First))
 		{
 			return result;
 		}
-		if (this.GetContext().bny())
+		if (this.GetContext().IsStopRequested())
 		{
 			return result;
 		}
-		if (this.GetOptions().hp() && !this.RunPhase(PhaseKind.Second))
+		if (this.GetOptions().GetOption6() && !this.RunPhase(PhaseKind.Second))
 		{
 			return result;
 		}
-		if (this.GetContext().bny())
+		if (this.GetContext().IsStopRequested())
 		{
 			return result;
 		}
@@ -214,125 +214,125 @@ internal sealed class MigrationRunner : SyncTaskBase
 
 	/// <summary>
 	/// Every enabled report kind is checked before anything is written. The first failure sets the
-	/// status text and returns false. bos() picks which check runs, and the gates bdv, hl, hm, hn,
-	/// ho, hq and hr match cases 1 to 7 in MigrateReports.
+	/// status text and returns false. IsKitMode() picks which check runs, and the gates GetOption1, GetOption2, GetOption3, GetOption4,
+	/// GetOption5, GetOption7 and GetOption8 match cases 1 to 7 in MigrateReports.
 	/// </summary>
 	private bool CheckPrerequisites()
 	{
 		bool result = false;
-		if (this.GetContext().bns().bos())
+		if (this.GetContext().GetDatabase().IsKitMode())
 		{
-			if (this.GetContext().bnt().bis(ResourceStrings.ye(1574669290)) != ResultCode.Success)
+			if (this.GetContext().GetRights().GetRight(ResourceStrings.ye(1574669290)) != ResultCode.Success)
 			{
-				this.SetStatusText(this.GetContext().boi(ResourceStrings.ye(1574669304), false));
+				this.SetStatusText(this.GetContext().GetRefusalText(ResourceStrings.ye(1574669304), false));
 				return result;
 			}
 		}
-		else if (this.GetContext().bnt().bis(ResourceStrings.ye(1574669071)) != ResultCode.Success)
+		else if (this.GetContext().GetRights().GetRight(ResourceStrings.ye(1574669071)) != ResultCode.Success)
 		{
-			this.SetStatusText(this.GetContext().boi(ResourceStrings.ye(1574669086), false));
+			this.SetStatusText(this.GetContext().GetRefusalText(ResourceStrings.ye(1574669086), false));
 			return result;
 		}
-		// This check runs in both bos() modes, after the mode-specific one.
-		if (this.GetContext().bnt().bis(ResourceStrings.ye(1574644016)) != ResultCode.Success)
+		// This check runs in both IsKitMode() modes, after the mode-specific one.
+		if (this.GetContext().GetRights().GetRight(ResourceStrings.ye(1574644016)) != ResultCode.Success)
 		{
-			this.SetStatusText(this.GetContext().boi(ResourceStrings.ye(1574643969), false));
+			this.SetStatusText(this.GetContext().GetRefusalText(ResourceStrings.ye(1574643969), false));
 			return result;
 		}
-		if (this.GetOptions().bdv())
+		if (this.GetOptions().GetOption1())
 		{
-			if (this.GetContext().bns().bos())
+			if (this.GetContext().GetDatabase().IsKitMode())
 			{
-				if (this.GetContext().bnt().aat() != ResultCode.Success)
+				if (this.GetContext().GetRights().aat() != ResultCode.Success)
 				{
-					this.SetStatusText(this.GetContext().boi(ResourceStrings.ye(1574697007), false));
+					this.SetStatusText(this.GetContext().GetRefusalText(ResourceStrings.ye(1574697007), false));
 					return result;
 				}
 			}
-			else if (this.GetContext().bnt().abi() != ResultCode.Success)
+			else if (this.GetContext().GetRights().abi() != ResultCode.Success)
 			{
-				this.SetStatusText(this.GetContext().boi(ResourceStrings.ye(1574697007), false));
+				this.SetStatusText(this.GetContext().GetRefusalText(ResourceStrings.ye(1574697007), false));
 				return result;
 			}
 		}
-		if (this.GetOptions().hl())
+		if (this.GetOptions().GetOption2())
 		{
-			if (this.GetContext().bns().bos())
+			if (this.GetContext().GetDatabase().IsKitMode())
 			{
-				if (this.GetContext().bnt().aau() != ResultCode.Success)
+				if (this.GetContext().GetRights().aau() != ResultCode.Success)
 				{
-					this.SetStatusText(this.GetContext().boi(ResourceStrings.ye(1574696977), false));
+					this.SetStatusText(this.GetContext().GetRefusalText(ResourceStrings.ye(1574696977), false));
 					return result;
 				}
 			}
-			else if (this.GetContext().bnt().abj() != ResultCode.Success)
+			else if (this.GetContext().GetRights().abj() != ResultCode.Success)
 			{
-				this.SetStatusText(this.GetContext().boi(ResourceStrings.ye(1574696977), false));
+				this.SetStatusText(this.GetContext().GetRefusalText(ResourceStrings.ye(1574696977), false));
 				return result;
 			}
 		}
-		if (this.GetOptions().hm())
+		if (this.GetOptions().GetOption3())
 		{
-			if (this.GetContext().bns().bos())
+			if (this.GetContext().GetDatabase().IsKitMode())
 			{
-				if (this.GetContext().bnt().aav() != ResultCode.Success)
+				if (this.GetContext().GetRights().aav() != ResultCode.Success)
 				{
-					this.SetStatusText(this.GetContext().boi(ResourceStrings.ye(1574697082), false));
+					this.SetStatusText(this.GetContext().GetRefusalText(ResourceStrings.ye(1574697082), false));
 					return result;
 				}
 			}
-			else if (this.GetContext().bnt().abk() != ResultCode.Success)
+			else if (this.GetContext().GetRights().abk() != ResultCode.Success)
 			{
-				this.SetStatusText(this.GetContext().boi(ResourceStrings.ye(1574697082), false));
+				this.SetStatusText(this.GetContext().GetRefusalText(ResourceStrings.ye(1574697082), false));
 				return result;
 			}
 		}
-		if (this.GetOptions().hn())
+		if (this.GetOptions().GetOption4())
 		{
-			if (this.GetContext().bns().bos())
+			if (this.GetContext().GetDatabase().IsKitMode())
 			{
-				if (this.GetContext().bnt().aaw() != ResultCode.Success)
+				if (this.GetContext().GetRights().aaw() != ResultCode.Success)
 				{
-					this.SetStatusText(this.GetContext().boi(ResourceStrings.ye(1574697055), false));
+					this.SetStatusText(this.GetContext().GetRefusalText(ResourceStrings.ye(1574697055), false));
 					return result;
 				}
 			}
-			else if (this.GetContext().bnt().abl() != ResultCode.Success)
+			else if (this.GetContext().GetRights().abl() != ResultCode.Success)
 			{
-				this.SetStatusText(this.GetContext().boi(ResourceStrings.ye(1574697055), false));
+				this.SetStatusText(this.GetContext().GetRefusalText(ResourceStrings.ye(1574697055), false));
 				return result;
 			}
 		}
-		if (this.GetOptions().ho())
+		if (this.GetOptions().GetOption5())
 		{
-			if (this.GetContext().bns().bos())
+			if (this.GetContext().GetDatabase().IsKitMode())
 			{
-				if (this.GetContext().bnt().aas() != ResultCode.Success)
+				if (this.GetContext().GetRights().aas() != ResultCode.Success)
 				{
-					this.SetStatusText(this.GetContext().boi(ResourceStrings.ye(1574697350), false));
+					this.SetStatusText(this.GetContext().GetRefusalText(ResourceStrings.ye(1574697350), false));
 					return result;
 				}
 			}
-			else if (this.GetContext().bnt().abh() != ResultCode.Success)
+			else if (this.GetContext().GetRights().abh() != ResultCode.Success)
 			{
-				this.SetStatusText(this.GetContext().boi(ResourceStrings.ye(1574697350), false));
+				this.SetStatusText(this.GetContext().GetRefusalText(ResourceStrings.ye(1574697350), false));
 				return result;
 			}
 		}
-		// hp also gates phase Second in RunMigration.
-		if (this.GetOptions().hp() && this.GetContext().bnt().biv() != ResultCode.Success)
+		// GetOption6 also gates phase Second in RunMigration.
+		if (this.GetOptions().GetOption6() && this.GetContext().GetRights().biv() != ResultCode.Success)
 		{
-			this.SetStatusText(this.GetContext().boi(ResourceStrings.ye(1574697464), false));
+			this.SetStatusText(this.GetContext().GetRefusalText(ResourceStrings.ye(1574697464), false));
 			return result;
 		}
-		if (this.GetOptions().hq() && this.GetContext().bnt().biq() != ResultCode.Success)
+		if (this.GetOptions().GetOption7() && this.GetContext().GetRights().biq() != ResultCode.Success)
 		{
-			this.SetStatusText(this.GetContext().boi(ResourceStrings.ye(1574697260), false));
+			this.SetStatusText(this.GetContext().GetRefusalText(ResourceStrings.ye(1574697260), false));
 			return result;
 		}
-		if (this.GetOptions().hr() && this.GetContext().bnt().aap() != ResultCode.Success)
+		if (this.GetOptions().GetOption8() && this.GetContext().GetRights().aap() != ResultCode.Success)
 		{
-			this.SetStatusText(this.GetContext().boi(ResourceStrings.ye(1574697239), false));
+			this.SetStatusText(this.GetContext().GetRefusalText(ResourceStrings.ye(1574697239), false));
 			return result;
 		}
 		result = true;
@@ -340,24 +340,24 @@ internal sealed class MigrationRunner : SyncTaskBase
 	}
 
 	/// <summary>
-	/// Applies ajo to rows of the bos()-chosen table that match the built command. When ht() is
-	/// set, the same rows are counted through ajb instead. Always returns true.
+	/// Applies Delete to rows of the IsKitMode()-chosen table that match the built command. When GetDryRun() is
+	/// set, the same rows are counted through Select instead. Always returns true.
 	/// </summary>
 	private bool RunPhase(PhaseKind phase)
 	{
 		bool result = false;
-		bool isPrimary = this.GetContext().bns().bos();
+		bool isPrimary = this.GetContext().GetDatabase().IsKitMode();
 		string table = isPrimary ? ResourceStrings.ye(1574667538) : ResourceStrings.ye(1574667523);
 		string[] array = new string[]
 		{
-			string.Format(ResourceStrings.ye(1574667264), this.GetContext().bns().boq().apw)
+			string.Format(ResourceStrings.ye(1574667264), this.GetContext().GetDatabase().GetCompany().Code)
 		};
-		CommandText command = QueryExecutor.ParamBuilder.ajc(array);
+		CommandText command = QueryExecutor.ParamBuilder.Join(array);
 		switch (phase)
 		{
 		case PhaseKind.First:
-			command.gw();
-			QueryExecutor.ParamBuilder.ajc(ref command, new string[]
+			command.AppendAnd();
+			QueryExecutor.ParamBuilder.Join(ref command, new string[]
 			{
 				ResourceStrings.ye(1574643994)
 			});
@@ -365,15 +365,15 @@ internal sealed class MigrationRunner : SyncTaskBase
 			this.AppendLog(string.Format(ResourceStrings.ye(1574644072), isPrimary ? ResourceStrings.ye(1574666735) : ResourceStrings.ye(1574666646)));
 			break;
 		case PhaseKind.Second:
-			// Phase Second applies only in bos() mode. Otherwise it succeeds without logging or
+			// Phase Second applies only in IsKitMode() mode. Otherwise it succeeds without logging or
 			// touching data.
 			if (!isPrimary)
 			{
 				result = true;
 				return result;
 			}
-			command.gw();
-			QueryExecutor.ParamBuilder.ajc(ref command, new string[]
+			command.AppendAnd();
+			QueryExecutor.ParamBuilder.Join(ref command, new string[]
 			{
 				ResourceStrings.ye(1574644415),
 				ResourceStrings.ye(1574644364)
@@ -383,18 +383,18 @@ internal sealed class MigrationRunner : SyncTaskBase
 			break;
 		}
 		int count = 0;
-		if (this.GetOptions().ht())
+		if (this.GetOptions().GetDryRun())
 		{
-			DataCommand preview = QueryExecutor.ajb(this.GetContext().bns().bop(), table, command, null, null, 0, -1);
+			DataCommand preview = QueryExecutor.Select(this.GetContext().GetDatabase().GetMainConnection(), table, command, null, null, 0, -1);
 			if (preview != null)
 			{
-				// If ajb returns null, the logged count stays 0.
-				count = preview.bak;
+				// If Select returns null, the logged count stays 0.
+				count = preview.RowCount;
 			}
 		}
 		else
 		{
-			count = this.GetContext().bns().bop().ajo(table, command);
+			count = this.GetContext().GetDatabase().GetMainConnection().Delete(table, command);
 			// Only a positive count marks changes; zero leaves hasChanges as it was.
 			if (count > 0)
 			{
@@ -409,7 +409,7 @@ internal sealed class MigrationRunner : SyncTaskBase
 
 	/// <summary>
 	/// Handles seven kinds in a fixed order, each gated by its option. Kinds 6 and 7 use a
-	/// different filter. bny() is checked before each kind, and any false return ends the whole
+	/// different filter. IsStopRequested() is checked before each kind, and any false return ends the whole
 	/// method.
 	/// </summary>
 	private bool MigrateReports()
@@ -430,14 +430,14 @@ internal sealed class MigrationRunner : SyncTaskBase
 		int migrated = 0;
 		for (int i = 1; i <= 7; i++)
 		{
-			if (this.GetContext().bny())
+			if (this.GetContext().IsStopRequested())
 			{
 				return result;
 			}
 			switch (i)
 			{
 			case 1:
-				if (!this.GetOptions().bdv())
+				if (!this.GetOptions().GetOption1())
 				{
 					continue;
 				}
@@ -448,7 +448,7 @@ internal sealed class MigrationRunner : SyncTaskBase
 				caption = ResourceStrings.ye(1574697007);
 				break;
 			case 2:
-				if (!this.GetOptions().hl())
+				if (!this.GetOptions().GetOption2())
 				{
 					continue;
 				}
@@ -459,7 +459,7 @@ internal sealed class MigrationRunner : SyncTaskBase
 				caption = ResourceStrings.ye(1574696977);
 				break;
 			case 3:
-				if (!this.GetOptions().hm())
+				if (!this.GetOptions().GetOption3())
 				{
 					continue;
 				}
@@ -470,7 +470,7 @@ internal sealed class MigrationRunner : SyncTaskBase
 				caption = ResourceStrings.ye(1574697082);
 				break;
 			case 4:
-				if (!this.GetOptions().hn())
+				if (!this.GetOptions().GetOption4())
 				{
 					continue;
 				}
@@ -481,7 +481,7 @@ internal sealed class MigrationRunner : SyncTaskBase
 				caption = ResourceStrings.ye(1574697055);
 				break;
 			case 5:
-				if (!this.GetOptions().ho())
+				if (!this.GetOptions().GetOption5())
 				{
 					continue;
 				}
@@ -492,7 +492,7 @@ internal sealed class MigrationRunner : SyncTaskBase
 				caption = ResourceStrings.ye(1574697350);
 				break;
 			case 6:
-				if (!this.GetOptions().hq())
+				if (!this.GetOptions().GetOption7())
 				{
 					continue;
 				}
@@ -503,7 +503,7 @@ internal sealed class MigrationRunner : SyncTaskBase
 				caption = ResourceStrings.ye(1574697260);
 				break;
 			case 7:
-				if (!this.GetOptions().hr())
+				if (!this.GetOptions().GetOption8())
 				{
 					continue;
 				}
@@ -520,34 +520,34 @@ internal sealed class MigrationRunner : SyncTaskBase
 			// Cleared for each kind so ids collected for the previous kind do not carry over.
 			dataTable.Rows.Clear();
 			dataTable.AcceptChanges();
-			CommandText command = QueryExecutor.ParamBuilder.ajc(new string[]
+			CommandText command = QueryExecutor.ParamBuilder.Join(new string[]
 			{
-				string.Format(ResourceStrings.ye(1574667264), this.GetContext().bns().boq().apw)
+				string.Format(ResourceStrings.ye(1574667264), this.GetContext().GetDatabase().GetCompany().Code)
 			});
 			// topId comes from the first row ordered descending on the id column. It stays 0 when
-			// ajb returns null.
+			// Select returns null.
 			topId = 0;
 			ParameterSet parameters = new ParameterSet();
-			parameters.adf(ResourceStrings.ye(1574667946), ParameterKind.Descending);
-			DataCommand top = QueryExecutor.ajb(this.GetContext().bns().bop(), table, command, null, parameters, 0, 1);
+			parameters.Add(ResourceStrings.ye(1574667946), ParameterKind.Descending);
+			DataCommand top = QueryExecutor.Select(this.GetContext().GetDatabase().GetMainConnection(), table, command, null, parameters, 0, 1);
 			if (top != null)
 			{
-				topId = top.bal(idColumn).AsInt();
+				topId = top.GetField(idColumn).AsInt();
 			}
-			command.gw();
-			QueryExecutor.ParamBuilder.ajc(ref command, true, new string[]
+			command.AppendAnd();
+			QueryExecutor.ParamBuilder.Join(ref command, true, new string[]
 			{
 				string.Format(ResourceStrings.ye(1574644660), filter)
 			});
-			DataCommand reader = QueryExecutor.ajb(this.GetContext().bns().bop(), table, command, null, null, 0, -1);
+			DataCommand reader = QueryExecutor.Select(this.GetContext().GetDatabase().GetMainConnection(), table, command, null, null, 0, -1);
 			if (reader != null)
 			{
-				// The current row is read before bal() is called, and the loop ends when bal()
+				// The current row is read before MoveNext() is called, and the loop ends when MoveNext()
 				// returns false.
 				while (true)
 				{
-					id = reader.bal(idColumn).AsInt();
-					name = reader.bal(nameColumn).AsString();
+					id = reader.GetField(idColumn).AsInt();
+					name = reader.GetField(nameColumn).AsString();
 					// An id already matched by this Select is not collected again.
 					if (dataTable.Select(string.Format(ResourceStrings.ye(1574694950), id)).Length <= 0)
 					{
@@ -560,13 +560,13 @@ internal sealed class MigrationRunner : SyncTaskBase
 						}
 						else
 						{
-							CommandText lookup = QueryExecutor.ParamBuilder.ajc(new string[]
+							CommandText lookup = QueryExecutor.ParamBuilder.Join(new string[]
 							{
-								string.Format(ResourceStrings.ye(1574667264), this.GetContext().bns().boq().apw),
+								string.Format(ResourceStrings.ye(1574667264), this.GetContext().GetDatabase().GetCompany().Code),
 								string.Format(ResourceStrings.ye(1574697492), filter),
 								string.Format(ResourceStrings.ye(1574642690), idColumn, id)
 							});
-							DataCommand existing = QueryExecutor.ajb(this.GetContext().bns().bop(), table, lookup, null, null, 0, -1);
+							DataCommand existing = QueryExecutor.Select(this.GetContext().GetDatabase().GetMainConnection(), table, lookup, null, null, 0, -1);
 							System.Data.DataRow newRow = dataTable.NewRow();
 							newRow[ResourceStrings.ye(1574667946)] = id;
 							// The flag is true only when the lookup finds nothing. Flagged ids are
@@ -575,7 +575,7 @@ internal sealed class MigrationRunner : SyncTaskBase
 							dataTable.Rows.Add(newRow);
 						}
 					}
-					if (!reader.bal())
+					if (!reader.MoveNext())
 					{
 						break;
 					}
@@ -605,10 +605,10 @@ internal sealed class MigrationRunner : SyncTaskBase
 				{
 					return result;
 				}
-				// Counts processed ids, also when ht() is set and no writes happen; only a run
+				// Counts processed ids, also when GetDryRun() is set and no writes happen; only a run
 				// that writes marks changes.
 				migrated++;
-				if (!this.GetOptions().ht())
+				if (!this.GetOptions().GetDryRun())
 				{
 					this.SetHasChanges(true);
 				}
@@ -620,49 +620,49 @@ internal sealed class MigrationRunner : SyncTaskBase
 	}
 
 	/// <summary>
-	/// Does nothing when ht() is set. inTransaction wraps ajo in ajp and ajq; MigrateReports passes
+	/// Does nothing when GetDryRun() is set. inTransaction wraps Delete in BeginTransaction and Commit; MigrateReports passes
 	/// false.
 	/// </summary>
 	private bool MarkMigrated(string table, string filter, string idColumn, int id, bool inTransaction)
 	{
 		bool result = false;
-		if (this.GetOptions().ht())
+		if (this.GetOptions().GetDryRun())
 		{
 			result = true;
 			return result;
 		}
-		CommandText command = QueryExecutor.ParamBuilder.ajc(new string[]
+		CommandText command = QueryExecutor.ParamBuilder.Join(new string[]
 		{
-			string.Format(ResourceStrings.ye(1574667264), this.GetContext().bns().boq().apw),
+			string.Format(ResourceStrings.ye(1574667264), this.GetContext().GetDatabase().GetCompany().Code),
 			string.Format(ResourceStrings.ye(1574642690), idColumn, id),
 			string.Format(ResourceStrings.ye(1574644660), filter)
 		});
 		if (inTransaction)
 		{
-			this.GetContext().bns().bop().ajp();
+			this.GetContext().GetDatabase().GetMainConnection().BeginTransaction();
 		}
-		this.GetContext().bns().bop().ajo(table, command);
+		this.GetContext().GetDatabase().GetMainConnection().Delete(table, command);
 		if (inTransaction)
 		{
-			this.GetContext().bns().bop().ajq();
+			this.GetContext().GetDatabase().GetMainConnection().Commit();
 		}
 		result = true;
 		return result;
 	}
 
 	/// <summary>
-	/// Picks a type string per kind; Form and List depend on bos(). Uses the same table choice as
-	/// RunPhase. Always returns true, since the result of ajo is not checked.
+	/// Picks a type string per kind; Form and List depend on IsKitMode(). Uses the same table choice as
+	/// RunPhase. Always returns true, since the result of Delete is not checked.
 	/// </summary>
 	private bool RegisterReport(ReportKind kind, int id)
 	{
 		bool result = false;
-		if (this.GetOptions().ht())
+		if (this.GetOptions().GetDryRun())
 		{
 			result = true;
 			return result;
 		}
-		bool isPrimary = this.GetContext().bns().bos();
+		bool isPrimary = this.GetContext().GetDatabase().IsKitMode();
 		string reportType = string.Empty;
 		switch (kind)
 		{
@@ -691,30 +691,30 @@ internal sealed class MigrationRunner : SyncTaskBase
 		string table = isPrimary ? ResourceStrings.ye(1574667538) : ResourceStrings.ye(1574667523);
 		string[] conditions = new string[]
 		{
-			string.Format(ResourceStrings.ye(1574667264), this.GetContext().bns().boq().apw),
+			string.Format(ResourceStrings.ye(1574667264), this.GetContext().GetDatabase().GetCompany().Code),
 			string.Format(ResourceStrings.ye(1574643243), reportType),
 			string.Format(ResourceStrings.ye(1574643263), id)
 		};
-		CommandText command = QueryExecutor.ParamBuilder.ajc(conditions);
-		this.GetContext().bns().bop().ajo(table, command);
+		CommandText command = QueryExecutor.ParamBuilder.Join(conditions);
+		this.GetContext().GetDatabase().GetMainConnection().Delete(table, command);
 		result = true;
 		return result;
 	}
 
 	/// <summary>
-	/// Applies ajo to the kind's table by idColumn, then to a second table by secondIdColumn.
+	/// Applies Delete to the kind's table by idColumn, then to a second table by secondIdColumn.
 	/// Standard and Detail have a second table in both modes, Summary, Label and Letter only in
-	/// bos() mode, and Form and List never. An empty secondTable means no second write.
+	/// IsKitMode() mode, and Form and List never. An empty secondTable means no second write.
 	/// </summary>
 	private bool CopyReport(ReportKind kind, int id)
 	{
 		bool result = false;
-		if (this.GetOptions().ht())
+		if (this.GetOptions().GetDryRun())
 		{
 			result = true;
 			return result;
 		}
-		bool isPrimary = this.GetContext().bns().bos();
+		bool isPrimary = this.GetContext().GetDatabase().IsKitMode();
 		string table = string.Empty;
 		string secondTable = string.Empty;
 		string idColumn = ResourceStrings.ye(1574667946);
@@ -750,20 +750,20 @@ internal sealed class MigrationRunner : SyncTaskBase
 			secondTable = string.Empty;
 			break;
 		}
-		CommandText command = QueryExecutor.ParamBuilder.ajc(new string[]
+		CommandText command = QueryExecutor.ParamBuilder.Join(new string[]
 		{
-			string.Format(ResourceStrings.ye(1574667264), this.GetContext().bns().boq().apw),
+			string.Format(ResourceStrings.ye(1574667264), this.GetContext().GetDatabase().GetCompany().Code),
 			string.Format(ResourceStrings.ye(1574642690), idColumn, id)
 		});
-		this.GetContext().bns().bop().ajo(table, command);
+		this.GetContext().GetDatabase().GetMainConnection().Delete(table, command);
 		if (!string.IsNullOrEmpty(secondTable))
 		{
-			command = QueryExecutor.ParamBuilder.ajc(new string[]
+			command = QueryExecutor.ParamBuilder.Join(new string[]
 			{
-				string.Format(ResourceStrings.ye(1574667264), this.GetContext().bns().boq().apw),
+				string.Format(ResourceStrings.ye(1574667264), this.GetContext().GetDatabase().GetCompany().Code),
 				string.Format(ResourceStrings.ye(1574642690), secondIdColumn, id)
 			});
-			this.GetContext().bns().bop().ajo(secondTable, command);
+			this.GetContext().GetDatabase().GetMainConnection().Delete(secondTable, command);
 		}
 		result = true;
 		return result;

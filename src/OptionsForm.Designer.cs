@@ -213,7 +213,7 @@ internal sealed class OptionsForm : Form
 	{
 		base.Cursor = Cursors.WaitCursor;
         DataContext context = new DataContext(GetSettings().GetSession(), GetSettings().GetResultTable(), GetSettings().GetStatusLabel(kind));
-        context.bex();
+        context.ShowSelection();
 		base.Cursor = Cursors.Default;
 	}
 	private void lnkPreviousMonth_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

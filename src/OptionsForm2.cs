@@ -63,16 +63,16 @@ internal sealed class OptionsForm2:Form
     /// </summary>
     private void LoadValues()
     {
-        option1CheckBox.Checked=GetSettings().bdv();
-        option2CheckBox.Checked=GetSettings().hl();
-        option3CheckBox.Checked=GetSettings().hm();
-        option4CheckBox.Checked=GetSettings().hn();
-        option5CheckBox.Checked=GetSettings().ho();
-        option6CheckBox.Checked=GetSettings().hp();
-        option7CheckBox.Checked=GetSettings().hq();
-        option8CheckBox.Checked=GetSettings().hr();
-        option9CheckBox.Checked=GetSettings().hs();
-        confirmCheckBox.Checked=GetSettings().ht();
+        option1CheckBox.Checked=GetSettings().GetOption1();
+        option2CheckBox.Checked=GetSettings().GetOption2();
+        option3CheckBox.Checked=GetSettings().GetOption3();
+        option4CheckBox.Checked=GetSettings().GetOption4();
+        option5CheckBox.Checked=GetSettings().GetOption5();
+        option6CheckBox.Checked=GetSettings().GetOption6();
+        option7CheckBox.Checked=GetSettings().GetOption7();
+        option8CheckBox.Checked=GetSettings().GetOption8();
+        option9CheckBox.Checked=GetSettings().GetOption9();
+        confirmCheckBox.Checked=GetSettings().GetDryRun();
         UpdateControls();
     }
 
@@ -89,7 +89,7 @@ internal sealed class OptionsForm2:Form
             // option alone is enough.
             if(!option2CheckBox.Checked&&!option3CheckBox.Checked&&!option4CheckBox.Checked&&!option5CheckBox.Checked&&!option6CheckBox.Checked&&!option7CheckBox.Checked&&!option8CheckBox.Checked&&!option9CheckBox.Checked)
             {
-                GetSettings().hk().ShowWarning(ResourceStrings.ye(1574642070));
+                GetSettings().GetHost().ShowWarning(ResourceStrings.ye(1574642070));
                 return result;
             }
         }
@@ -97,22 +97,22 @@ internal sealed class OptionsForm2:Form
         // save.
         if(!confirmCheckBox.Checked)
         {
-            if(GetSettings().hk().axe(String.Format(ResourceStrings.ye(1574642137),Environment.NewLine),
+            if(GetSettings().GetHost().ShowMessage(String.Format(ResourceStrings.ye(1574642137),Environment.NewLine),
                 ResourceStrings.ye(1574677699),MessageBoxButtons.YesNo,MessageBoxIcon.Exclamation)!=DialogResult.Yes)
             {
                 return result;
             }
         }
-        GetSettings().hk(option1CheckBox.Checked);
-        GetSettings().hl(option2CheckBox.Checked);
-        GetSettings().hm(option3CheckBox.Checked);
-        GetSettings().hn(option4CheckBox.Checked);
-        GetSettings().ho(option5CheckBox.Checked);
-        GetSettings().hp(option6CheckBox.Checked);
-        GetSettings().hq(option7CheckBox.Checked);
-        GetSettings().hr(option8CheckBox.Checked);
-        GetSettings().hs(option9CheckBox.Checked);
-        GetSettings().ht(confirmCheckBox.Checked);
+        GetSettings().SetOption1(option1CheckBox.Checked);
+        GetSettings().SetOption2(option2CheckBox.Checked);
+        GetSettings().SetOption3(option3CheckBox.Checked);
+        GetSettings().SetOption4(option4CheckBox.Checked);
+        GetSettings().SetOption5(option5CheckBox.Checked);
+        GetSettings().SetOption6(option6CheckBox.Checked);
+        GetSettings().SetOption7(option7CheckBox.Checked);
+        GetSettings().SetOption8(option8CheckBox.Checked);
+        GetSettings().SetOption9(option9CheckBox.Checked);
+        GetSettings().SetDryRun(confirmCheckBox.Checked);
         result=true;
         return result;
     }

@@ -7,7 +7,7 @@ internal sealed class ParameterSet
 {
     private List<string> columns = new List<string>();
 
-    public void adf(string column, ParameterKind kind)
+    public void Add(string column, ParameterKind kind)
     {
         this.columns.Add(kind == ParameterKind.Descending ? column + " DESC" : column);
     }

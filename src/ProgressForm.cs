@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 
 /// <summary>
-/// Shows the log of a finished migration. apt must be called before bmh.
+/// Shows the log of a finished migration. SetRunner must be called before ShowLog.
 /// </summary>
 internal sealed class ProgressForm : Form
 {
@@ -13,12 +13,12 @@ internal sealed class ProgressForm : Form
 		this.InitializeComponent();
 	}
 
-	public void apt(MigrationRunner value)
+	public void SetRunner(MigrationRunner value)
 	{
 		this.runner = value;
 	}
 
-	public bool bmh()
+	public bool ShowLog()
 	{
 		this.logTextBox.Text = this.runner.GetLog();
 		return true;

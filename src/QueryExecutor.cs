@@ -11,7 +11,7 @@ internal static class QueryExecutor
     /// SELECT * FROM table with the where text and order, skipping skip rows and taking top rows
     /// (-1: all). Returns null when no row comes back, else a cursor on its first row.
     /// </summary>
-    public static DataCommand ajb(DbConnection conn, string table, CommandText where, QueryOptions options, ParameterSet order, int skip, int top)
+    public static DataCommand Select(DbConnection conn, string table, CommandText where, QueryOptions options, ParameterSet order, int skip, int top)
     {
         string sql = "SELECT * FROM " + table + DbConnection.Where(where) + (order == null ? string.Empty : order.ToString()) + " LIMIT " + top + " OFFSET " + skip;
         DataTable result = new DataTable();
@@ -25,27 +25,27 @@ internal static class QueryExecutor
 
     internal static class ParamBuilder
     {
-        public static CommandText ajc(string[] conditions)
+        public static CommandText Join(string[] conditions)
         {
             CommandText result = new CommandText();
-            ajc(ref result, conditions);
+            Join(ref result, conditions);
             return result;
         }
 
-        public static void ajc(ref CommandText where, string[] conditions)
+        public static void Join(ref CommandText where, string[] conditions)
         {
-            ajc(ref where, false, conditions);
+            Join(ref where, false, conditions);
         }
 
         /// <summary>
         /// With any set the conditions are joined with OR, else with AND.
         /// </summary>
-        public static void ajc(ref CommandText where, bool any, string[] conditions)
+        public static void Join(ref CommandText where, bool any, string[] conditions)
         {
             where.Append(conditions, any ? " OR " : " AND ");
         }
 
-        public static string ajd(DateTime date)
+        public static string FormatDate(DateTime date)
         {
             return ColumnMeta.FromDateTime(date).Format();
         }

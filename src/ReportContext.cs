@@ -21,8 +21,8 @@ internal sealed class ReportContext
     {
         this.mMainForm = mainForm;
         this.mDataSet = new DataSet();
-        this.mMainForm.bns().bot();
-        SqliteConnection connection = this.mMainForm.bns().bop().Connection;
+        this.mMainForm.GetDatabase().Open();
+        SqliteConnection connection = this.mMainForm.GetDatabase().GetMainConnection().Connection;
         this.Fill(connection, "StockPlaces", "SELECT nr, name, storenr FROM StockPlaces ORDER BY nr");
         string columns = "StockGUID, createDate";
         int count = 0;
@@ -33,7 +33,7 @@ internal sealed class ReportContext
         }
         this.Fill(connection, "StockEntry", "SELECT " + columns + " FROM StockEntry ORDER BY createDate");
         this.Fill(connection, "StockBalance", "SELECT StockGUID, recnumberstring, artname, altnumbers, quantity, onhand, cost, Oncall FROM StockBalance");
-        this.mMainForm.bns().bor();
+        this.mMainForm.GetDatabase().Close();
 
         // Indexed by the place number nr: the sum of the place's positive balances and the sum
         // of its negative ones.

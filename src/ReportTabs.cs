@@ -5,23 +5,4 @@ using System.Windows.Forms;
 /// </summary>
 internal sealed class ReportTabs : TabControl
 {
-	public void aqd(TabPage page)
-	{
-		this.SelectedTab = page;
-	}
-
-	public void aqd(int index)
-	{
-		this.SelectedIndex = index;
-	}
-
-	public void aqd(bool value)
-	{
-		this.ShowToolTips = value;
-	}
-
-	public TabPage bml()
-	{
-		return this.SelectedTab;
-	}
 }

@@ -87,7 +87,7 @@ internal sealed class ResultsForm : Form
 
             // This flag picks the wording of the status label, of the first two tab captions and
             // of the first column header in BindGrid. Those three places must agree.
-            bool bool_1 = (GetContext().Job().bns().bos());
+            bool bool_1 = (GetContext().Job().GetDatabase().IsKitMode());
 
             label1.Text = String.Format(ResourceStrings.ye(1574666681), (bool_1 ? ResourceStrings.ye(1574666735) : ResourceStrings.ye(1574666646)));
             textBox1.Text = GetContext().Log();
@@ -205,7 +205,7 @@ internal sealed class ResultsForm : Form
 
             // The first tab is selected while isLoading is true, so the tab-change handler skips
             // binding and the one explicit BindGrid call below does it.
-            reportTabs.aqd(tabPage1);
+            reportTabs.SelectedTab = tabPage1;
 
             BindGrid();
 
@@ -297,42 +297,42 @@ internal sealed class ResultsForm : Form
             string tableName = String.Empty;
             bool errors = false;
 
-            if (reportTabs.bml() == tabPage1)
+            if (reportTabs.SelectedTab == tabPage1)
             {
                 tableName = ResourceStrings.ye(1574667310);
                 errors = false;
             }
-            else if (reportTabs.bml() == tabPage2)
+            else if (reportTabs.SelectedTab == tabPage2)
             {
                 tableName = ResourceStrings.ye(1574667310);
                 errors = true;
             }
-            else if (reportTabs.bml() == tabPage3)
+            else if (reportTabs.SelectedTab == tabPage3)
             {
                 tableName = ResourceStrings.ye(1574671302);
                 errors = false;
             }
-            else if (reportTabs.bml() == tabPage4)
+            else if (reportTabs.SelectedTab == tabPage4)
             {
                 tableName = ResourceStrings.ye(1574671302);
                 errors = true;
             }
-            else if (reportTabs.bml() == tabPage5)
+            else if (reportTabs.SelectedTab == tabPage5)
             {
                 tableName = ResourceStrings.ye(1574671348);
                 errors = false;
             }
-            else if (reportTabs.bml() == tabPage6)
+            else if (reportTabs.SelectedTab == tabPage6)
             {
                 tableName = ResourceStrings.ye(1574671348);
                 errors = true;
             }
-            else if (reportTabs.bml() == tabPage7)
+            else if (reportTabs.SelectedTab == tabPage7)
             {
                 tableName = ResourceStrings.ye(1574671318);
                 errors = false;
             }
-            else if (reportTabs.bml() == tabPage8)
+            else if (reportTabs.SelectedTab == tabPage8)
             {
                 tableName = ResourceStrings.ye(1574671318);
                 errors = true;
@@ -350,7 +350,7 @@ internal sealed class ResultsForm : Form
                     // For the first table the first header follows the same flag as the status
                     // label. The other tables keep the default first header and only extend the
                     // second.
-                    nameCol1 = (GetContext().Job().bns().bos()) ? ResourceStrings.ye(1574698162) : ResourceStrings.ye(1574668010);
+                    nameCol1 = (GetContext().Job().GetDatabase().IsKitMode()) ? ResourceStrings.ye(1574698162) : ResourceStrings.ye(1574668010);
                     nameCol2 = ResourceStrings.ye(1574698150);
                 }
                 else if (tableName == ResourceStrings.ye(1574671302))
@@ -541,8 +541,8 @@ internal sealed class ResultsForm : Form
             this.reportTabs.ImageList = this.imageList1;
             this.reportTabs.Location = new System.Drawing.Point(0, 32);
             this.reportTabs.Name = ResourceStrings.ye(1574698093);
-            this.reportTabs.aqd(0);
-            this.reportTabs.aqd(true);
+            this.reportTabs.SelectedIndex = 0;
+            this.reportTabs.ShowToolTips = true;
             this.reportTabs.Size = new System.Drawing.Size(681, 25);
             this.reportTabs.TabIndex = 3;
             this.reportTabs.SelectedIndexChanged += new System.EventHandler(this.OnTabSelectedIndexChanged);

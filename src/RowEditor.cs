@@ -18,7 +18,7 @@ internal sealed class RowEditor
         this.row = dataRow;
     }
 
-    public void bim()
+    public void Edit()
     {
         // The fields are bound to a one-row copy, so a cancelled edit never touches the row.
         DataTable copy = this.row.Table.Clone();

@@ -64,8 +64,8 @@ internal sealed class SelectionForm : Form
         this.bindingSource = new BindingSource();
         // The grid is bound only here, on Load, so SetDataSource must be called before the form is
         // shown; a null data source throws at this line.
-        this.bindingSource.DataSource = this.GetDataSource().bev();
-        this.bindingSource.Filter = this.GetDataSource().bew();
+        this.bindingSource.DataSource = this.GetDataSource().GetTable();
+        this.bindingSource.Filter = this.GetDataSource().GetFilter();
         this.grid.dgwMain.DataSource = this.bindingSource;
         this.grid.SortColumn(ResourceStrings.ye(1574697692), System.ComponentModel.ListSortDirection.Ascending);
 
@@ -149,10 +149,10 @@ internal sealed class SelectionForm : Form
     {
         this.Cursor = Cursors.WaitCursor;
         DataRow row = ((System.Data.DataRowView)this.bindingSource.Current).Row;
-        // The editor shows the row modally or not as bim decides; the wait cursor is reset only
-        // after bim returns and stays set if it throws.
-        RowEditor dialog = new RowEditor(this.GetDataSource().kk(), row);
-        dialog.bim();
+        // The editor shows the row modally or not as Edit decides; the wait cursor is reset only
+        // after Edit returns and stays set if it throws.
+        RowEditor dialog = new RowEditor(this.GetDataSource().GetContext(), row);
+        dialog.Edit();
         this.Cursor = Cursors.Default;
     }
     private void ButtonSelectAllClick(object sender, EventArgs e)

@@ -11,7 +11,7 @@ internal sealed class SettingStore
     {
         SetSession(session);
         this.section = section;
-        settings = new SettingsProvider(GetSession().axg(), true);
+        settings = new SettingsProvider(GetSession().GetSettingsFile(), true);
     }
 
     public AppContext GetSession()
@@ -32,13 +32,13 @@ internal sealed class SettingStore
         switch (kind)
         {
             case ValueKind.Bool:
-                settings.jx(section, key, (bool)value, true);
+                settings.SetValue(section, key, (bool)value, true);
                 break;
             case ValueKind.Int:
-                settings.jx(section, key, (int)value, true);
+                settings.SetValue(section, key, (int)value, true);
                 break;
             case ValueKind.String:
-                settings.jx(section, key, (string)value, true);
+                settings.SetValue(section, key, (string)value, true);
                 break;
         }
     }
@@ -53,13 +53,13 @@ internal sealed class SettingStore
         switch (kind)
         {
             case ValueKind.Bool:
-                result = settings.jx(section, key, (bool)defaultValue);
+                result = settings.GetValue(section, key, (bool)defaultValue);
                 break;
             case ValueKind.Int:
-                result = settings.jx(section, key, (int)defaultValue);
+                result = settings.GetValue(section, key, (int)defaultValue);
                 break;
             case ValueKind.String:
-                result = settings.jx(section, key, (string)defaultValue);
+                result = settings.GetValue(section, key, (string)defaultValue);
                 break;
         }
         return result;
@@ -67,7 +67,7 @@ internal sealed class SettingStore
 
     public void Release()
     {
-        settings.jy();
+        settings.Save();
         settings = null;
     }
 }

@@ -66,7 +66,7 @@ internal sealed class SettingsForm : Form
 		enabledCheckBox.Checked = GetOptions().Enabled();
 		// Requires SetOptions to have been called with an options object whose Host is set before
 		// the form loads.
-		hostValueLabel.Text = GetOptions().Host().bns().ayx();
+		hostValueLabel.Text = GetOptions().Host().GetDatabase().GetDescription();
 		UpdateControlStates();
 		loading = false;
 	}

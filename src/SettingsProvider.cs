@@ -47,7 +47,7 @@ internal sealed class SettingsProvider
         return store;
     }
 
-    public string jx(string section, string key, string defaultValue)
+    public string GetValue(string section, string key, string defaultValue)
     {
         KeyValueStore store;
         if (!this.sections.TryGetValue(section, out store) || store.IndexOf(key) == -1)
@@ -57,38 +57,38 @@ internal sealed class SettingsProvider
         return store.GetValue(key);
     }
 
-    public bool jx(string section, string key, bool defaultValue)
+    public bool GetValue(string section, string key, bool defaultValue)
     {
         bool result;
-        return bool.TryParse(this.jx(section, key, (string)null), out result) ? result : defaultValue;
+        return bool.TryParse(this.GetValue(section, key, (string)null), out result) ? result : defaultValue;
     }
 
-    public int jx(string section, string key, int defaultValue)
+    public int GetValue(string section, string key, int defaultValue)
     {
         int result;
-        return int.TryParse(this.jx(section, key, (string)null), NumberStyles.Integer, CultureInfo.InvariantCulture, out result) ? result : defaultValue;
+        return int.TryParse(this.GetValue(section, key, (string)null), NumberStyles.Integer, CultureInfo.InvariantCulture, out result) ? result : defaultValue;
     }
 
-    public void jx(string section, string key, string value, bool save)
+    public void SetValue(string section, string key, string value, bool save)
     {
         this.Section(section).SetValue(key, value);
         if (save)
         {
-            this.jy();
+            this.Save();
         }
     }
 
-    public void jx(string section, string key, bool value, bool save)
+    public void SetValue(string section, string key, bool value, bool save)
     {
-        this.jx(section, key, value.ToString(), save);
+        this.SetValue(section, key, value.ToString(), save);
     }
 
-    public void jx(string section, string key, int value, bool save)
+    public void SetValue(string section, string key, int value, bool save)
     {
-        this.jx(section, key, value.ToString(CultureInfo.InvariantCulture), save);
+        this.SetValue(section, key, value.ToString(CultureInfo.InvariantCulture), save);
     }
 
-    public void jy()
+    public void Save()
     {
         StringBuilder text = new StringBuilder();
         foreach (KeyValuePair<string, KeyValueStore> section in this.sections)

@@ -224,23 +224,23 @@ internal sealed class SettingsStore
         this.SetOptionEight((bool)this.GetSession().GetSettings().GetValue(ResourceStrings.ye(1574696563), ValueKind.Boolean, true));
         this.SetOptionNine((bool)this.GetSession().GetSettings().GetValue(ResourceStrings.ye(1574696870), ValueKind.Boolean, true));
         this.SetOptionText(this.GetSession().GetSettings().GetValue(ResourceStrings.ye(1574696862), ValueKind.Text, string.Empty).ToString());
-        // Every exit after this call goes through bor, so the early return below and the normal
-        // end both close what bot opened.
-        this.GetSession().bns().bot();
+        // Every exit after this call goes through Close, so the early return below and the normal
+        // end both close what Open opened.
+        this.GetSession().GetDatabase().Open();
         if (!this.HasAccess())
         {
-            this.GetSession().bns().bor();
+            this.GetSession().GetDatabase().Close();
             return flag;
         }
         // The text option is wrapped in the same format later applied to each account name, so the
         // Contains test below matches whole wrapped entries rather than bare substrings.
         string str = string.Format(ResourceStrings.ye(1574696905), this.GetOptionText());
-        DbConnection builder = this.GetSession().bns().bop();
+        DbConnection builder = this.GetSession().GetDatabase().GetMainConnection();
         string str1 = ResourceStrings.ye(1574696917);
-        string[] strArrays = new string[] { string.Format(ResourceStrings.ye(1574667264), this.GetSession().bns().boq().apw) };
+        string[] strArrays = new string[] { string.Format(ResourceStrings.ye(1574667264), this.GetSession().GetDatabase().GetCompany().Code) };
         // A null command means the query returned nothing, so the loop is skipped, the table keeps
         // only earlier rows and the method still returns true.
-        command = QueryExecutor.ajb(builder, str1, QueryExecutor.ParamBuilder.ajc(strArrays), null, null, 0, -1);
+        command = QueryExecutor.Select(builder, str1, QueryExecutor.ParamBuilder.Join(strArrays), null, null, 0, -1);
         if (command != null)
         {
             // The do-while reads the first record before asking the command for the next, so the
@@ -251,39 +251,39 @@ internal sealed class SettingsStore
                 // A fresh Guid gives each row its own key, which the grid uses as its primary key
                 // column.
                 dataRow[ResourceStrings.ye(1574679618)] = Guid.NewGuid();
-                dataRow[ResourceStrings.ye(1574697692)] = command.bal(ResourceStrings.ye(1574697692)).AsString();
-                dataRow[ResourceStrings.ye(1574667946)] = command.bal(ResourceStrings.ye(1574667946)).AsInt();
-                dataRow[ResourceStrings.ye(1574697515)] = command.bal(ResourceStrings.ye(1574697515)).AsBool();
-                dataRow[ResourceStrings.ye(1574697526)] = command.bal(ResourceStrings.ye(1574697526)).AsInt();
-                dataRow[ResourceStrings.ye(1574667331)] = command.bal(ResourceStrings.ye(1574667331)).AsString();
-                dataRow[ResourceStrings.ye(1574696743)] = command.bal(ResourceStrings.ye(1574696743)).AsBool();
-                dataRow[ResourceStrings.ye(1574696748)] = command.bal(ResourceStrings.ye(1574696748)).AsBool();
-                dataRow[ResourceStrings.ye(1574696757)] = command.bal(ResourceStrings.ye(1574696757)).AsBool();
-                dataRow[ResourceStrings.ye(1574696706)] = command.bal(ResourceStrings.ye(1574696706)).AsBool();
-                dataRow[ResourceStrings.ye(1574696715)] = command.bal(ResourceStrings.ye(1574696715)).AsBool();
-                dataRow[ResourceStrings.ye(1574696720)] = command.bal(ResourceStrings.ye(1574696720)).AsBool();
-                dataRow[ResourceStrings.ye(1574696729)] = command.bal(ResourceStrings.ye(1574696729)).AsBool();
-                dataRow[ResourceStrings.ye(1574696806)] = command.bal(ResourceStrings.ye(1574696806)).AsBool();
+                dataRow[ResourceStrings.ye(1574697692)] = command.GetField(ResourceStrings.ye(1574697692)).AsString();
+                dataRow[ResourceStrings.ye(1574667946)] = command.GetField(ResourceStrings.ye(1574667946)).AsInt();
+                dataRow[ResourceStrings.ye(1574697515)] = command.GetField(ResourceStrings.ye(1574697515)).AsBool();
+                dataRow[ResourceStrings.ye(1574697526)] = command.GetField(ResourceStrings.ye(1574697526)).AsInt();
+                dataRow[ResourceStrings.ye(1574667331)] = command.GetField(ResourceStrings.ye(1574667331)).AsString();
+                dataRow[ResourceStrings.ye(1574696743)] = command.GetField(ResourceStrings.ye(1574696743)).AsBool();
+                dataRow[ResourceStrings.ye(1574696748)] = command.GetField(ResourceStrings.ye(1574696748)).AsBool();
+                dataRow[ResourceStrings.ye(1574696757)] = command.GetField(ResourceStrings.ye(1574696757)).AsBool();
+                dataRow[ResourceStrings.ye(1574696706)] = command.GetField(ResourceStrings.ye(1574696706)).AsBool();
+                dataRow[ResourceStrings.ye(1574696715)] = command.GetField(ResourceStrings.ye(1574696715)).AsBool();
+                dataRow[ResourceStrings.ye(1574696720)] = command.GetField(ResourceStrings.ye(1574696720)).AsBool();
+                dataRow[ResourceStrings.ye(1574696729)] = command.GetField(ResourceStrings.ye(1574696729)).AsBool();
+                dataRow[ResourceStrings.ye(1574696806)] = command.GetField(ResourceStrings.ye(1574696806)).AsBool();
                 // This target column is filled from the source column whose name is also the row
                 // key column, not from a column of its own name.
-                dataRow[ResourceStrings.ye(1574696815)] = command.bal(ResourceStrings.ye(1574679618)).AsBool();
-                dataRow[ResourceStrings.ye(1574696821)] = command.bal(ResourceStrings.ye(1574696821)).AsBool();
-                dataRow[ResourceStrings.ye(1574696770)] = command.bal(ResourceStrings.ye(1574696770)).AsBool();
-                dataRow[ResourceStrings.ye(1574696779)] = command.bal(ResourceStrings.ye(1574696779)).AsBool();
-                dataRow[ResourceStrings.ye(1574696784)] = command.bal(ResourceStrings.ye(1574696784)).AsBool();
-                dataRow[ResourceStrings.ye(1574696793)] = command.bal(ResourceStrings.ye(1574696793)).AsBool();
-                dataRow[ResourceStrings.ye(1574695078)] = command.bal(ResourceStrings.ye(1574695078)).AsBool();
-                dataRow[ResourceStrings.ye(1574695087)] = command.bal(ResourceStrings.ye(1574695087)).AsBool();
-                dataRow[ResourceStrings.ye(1574695092)] = command.bal(ResourceStrings.ye(1574695092)).AsBool();
-                dataRow[ResourceStrings.ye(1574695101)] = command.bal(ResourceStrings.ye(1574695101)).AsBool();
-                dataRow[ResourceStrings.ye(1574695050)] = command.bal(ResourceStrings.ye(1574695050)).AsBool();
-                dataRow[ResourceStrings.ye(1574695059)] = command.bal(ResourceStrings.ye(1574695059)).AsBool();
-                dataRow[ResourceStrings.ye(1574695064)] = command.bal(ResourceStrings.ye(1574695064)).AsBool();
-                dataRow[ResourceStrings.ye(1574695142)] = command.bal(ResourceStrings.ye(1574695142)).AsBool();
+                dataRow[ResourceStrings.ye(1574696815)] = command.GetField(ResourceStrings.ye(1574679618)).AsBool();
+                dataRow[ResourceStrings.ye(1574696821)] = command.GetField(ResourceStrings.ye(1574696821)).AsBool();
+                dataRow[ResourceStrings.ye(1574696770)] = command.GetField(ResourceStrings.ye(1574696770)).AsBool();
+                dataRow[ResourceStrings.ye(1574696779)] = command.GetField(ResourceStrings.ye(1574696779)).AsBool();
+                dataRow[ResourceStrings.ye(1574696784)] = command.GetField(ResourceStrings.ye(1574696784)).AsBool();
+                dataRow[ResourceStrings.ye(1574696793)] = command.GetField(ResourceStrings.ye(1574696793)).AsBool();
+                dataRow[ResourceStrings.ye(1574695078)] = command.GetField(ResourceStrings.ye(1574695078)).AsBool();
+                dataRow[ResourceStrings.ye(1574695087)] = command.GetField(ResourceStrings.ye(1574695087)).AsBool();
+                dataRow[ResourceStrings.ye(1574695092)] = command.GetField(ResourceStrings.ye(1574695092)).AsBool();
+                dataRow[ResourceStrings.ye(1574695101)] = command.GetField(ResourceStrings.ye(1574695101)).AsBool();
+                dataRow[ResourceStrings.ye(1574695050)] = command.GetField(ResourceStrings.ye(1574695050)).AsBool();
+                dataRow[ResourceStrings.ye(1574695059)] = command.GetField(ResourceStrings.ye(1574695059)).AsBool();
+                dataRow[ResourceStrings.ye(1574695064)] = command.GetField(ResourceStrings.ye(1574695064)).AsBool();
+                dataRow[ResourceStrings.ye(1574695142)] = command.GetField(ResourceStrings.ye(1574695142)).AsBool();
                 // Each row starts marked with 1 and a count one below the source count; for
                 // example a source count of 5 starts at 4.
                 dataRow[ResourceStrings.ye(1574697659)] = 1;
-                dataRow[ResourceStrings.ye(1574697607)] = command.bal(ResourceStrings.ye(1574667946)).AsInt() - 1;
+                dataRow[ResourceStrings.ye(1574697607)] = command.GetField(ResourceStrings.ye(1574667946)).AsInt() - 1;
                 // The row is flagged when its wrapped account name does not appear in the wrapped
                 // text option.
                 dataRow[ResourceStrings.ye(1574697641)] = !str.Contains(string.Format(ResourceStrings.ye(1574696905), dataRow[ResourceStrings.ye(1574697692)].ToString()));
@@ -293,10 +293,10 @@ internal sealed class SettingsStore
                 // match. It can pass below zero, and a query that always matches would never end.
                 while (true)
                 {
-                    DbConnection checkBuilder = this.GetSession().bns().bop();
+                    DbConnection checkBuilder = this.GetSession().GetDatabase().GetMainConnection();
                     string str2 = ResourceStrings.ye(1574695148);
-                    string[] strArrays1 = new string[] { string.Format(ResourceStrings.ye(1574667264), this.GetSession().bns().boq().apw), string.Format(ResourceStrings.ye(1574695167), dataRow[ResourceStrings.ye(1574697692)].ToString()), ResourceStrings.ye(1574695122), string.Format(ResourceStrings.ye(1574694950), (int)dataRow[ResourceStrings.ye(1574697607)]) };
-                    if (QueryExecutor.ajb(checkBuilder, str2, QueryExecutor.ParamBuilder.ajc(strArrays1), null, null, 0, -1) == null)
+                    string[] strArrays1 = new string[] { string.Format(ResourceStrings.ye(1574667264), this.GetSession().GetDatabase().GetCompany().Code), string.Format(ResourceStrings.ye(1574695167), dataRow[ResourceStrings.ye(1574697692)].ToString()), ResourceStrings.ye(1574695122), string.Format(ResourceStrings.ye(1574694950), (int)dataRow[ResourceStrings.ye(1574697607)]) };
+                    if (QueryExecutor.Select(checkBuilder, str2, QueryExecutor.ParamBuilder.Join(strArrays1), null, null, 0, -1) == null)
                     {
                         break;
                     }
@@ -316,9 +316,9 @@ internal sealed class SettingsStore
                     dataRow.AcceptChanges();
                 }
             }
-            while (command.bal());
+            while (command.MoveNext());
         }
-        this.GetSession().bns().bor();
+        this.GetSession().GetDatabase().Close();
         flag = true;
         return flag;
     }
@@ -330,9 +330,9 @@ internal sealed class SettingsStore
     private bool HasAccess()
     {
         bool flag = false;
-        if ((int)this.GetSession().bnt().bis(ResourceStrings.ye(1574694964)) == 0)
+        if ((int)this.GetSession().GetRights().GetRight(ResourceStrings.ye(1574694964)) == 0)
         {
-            this.SetMessageKey(this.GetSession().boi(ResourceStrings.ye(1574694922), false));
+            this.SetMessageKey(this.GetSession().GetRefusalText(ResourceStrings.ye(1574694922), false));
             return flag;
         }
         flag = true;

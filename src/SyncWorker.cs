@@ -127,11 +127,11 @@ sealed class SyncWorker : SyncTaskBase {
     /// procesoGenericoEliminaGui
     /// </summary>
     public void Close() {
-        // axf(true) is called before the form is released, even when no form was ever shown.
-        this.Job().axf(true);
+        // SetStopRequested(true) is called before the form is released, even when no form was ever shown.
+        this.Job().SetStopRequested(true);
         if (this.resultsForm != null) {
             this.resultsForm.Close();
-            // After the reference is cleared, a second Close only repeats the axf call.
+            // After the reference is cleared, a second Close only repeats the SetStopRequested call.
             this.resultsForm.Dispose();
             this.resultsForm = null;
         }
@@ -140,22 +140,22 @@ sealed class SyncWorker : SyncTaskBase {
     /// procesoGenericoEjecuta
     /// </summary>
     public void Execute() {
-        // axf(false) here is paired with axf(true) in Close.
-        this.Job().axf(false);
+        // SetStopRequested(false) here is paired with SetStopRequested(true) in Close.
+        this.Job().SetStopRequested(false);
 
-        // bot() before the run is paired with bor() after it. Both are called whether or not
+        // Open() before the run is paired with Close() after it. Both are called whether or not
         // RunProcess succeeds.
-        this.Job().bns().bot();
+        this.Job().GetDatabase().Open();
 
         // IsFinished is set to true exactly when RunProcess returns false.
         this.IsFinished = !this.RunProcess();
 
         // Cancellation is checked after the run. Its message replaces any status text the steps
         // set.
-        if (this.Job().bny()) {
+        if (this.Job().IsStopRequested()) {
             this.StatusText = "Operación cancelada.";
         }
-        this.Job().bns().bor();
+        this.Job().GetDatabase().Close();
     }
 
     /// <summary>
@@ -188,41 +188,41 @@ sealed class SyncWorker : SyncTaskBase {
     private bool CheckStructure() {
         bool procesoCorrecto = false;
 
-        if (this.Job().bns().bos()) {
-            if ((int)this.Job().bnt().bis("") == 0) {
-                this.StatusText = this.Job().boi("", false);
+        if (this.Job().GetDatabase().IsKitMode()) {
+            if ((int)this.Job().GetRights().GetRight("") == 0) {
+                this.StatusText = this.Job().GetRefusalText("", false);
                 return procesoCorrecto;
             }
 
-            if ((int)this.Job().bnt().bis("") == 0) {
-                this.StatusText = this.Job().boi("", false);
+            if ((int)this.Job().GetRights().GetRight("") == 0) {
+                this.StatusText = this.Job().GetRefusalText("", false);
                 return procesoCorrecto;
             }
         }
         else {
-            if ((int)this.Job().bnt().bis("") == 0) {
-                this.StatusText = this.Job().boi("", false);
+            if ((int)this.Job().GetRights().GetRight("") == 0) {
+                this.StatusText = this.Job().GetRefusalText("", false);
                 return procesoCorrecto;
             }
 
-            if ((int)this.Job().bnt().bis("") == 0) {
-                this.StatusText = this.Job().boi("", false);
+            if ((int)this.Job().GetRights().GetRight("") == 0) {
+                this.StatusText = this.Job().GetRefusalText("", false);
                 return procesoCorrecto;
             }
         }
 
-        if ((int)this.Job().bnt().abm() == 0) {
-            this.StatusText = this.Job().boi("", false);
+        if ((int)this.Job().GetRights().abm() == 0) {
+            this.StatusText = this.Job().GetRefusalText("", false);
             return procesoCorrecto;
         }
 
-        if ((int)this.Job().bnt().aar() == 0) {
-            this.StatusText = this.Job().boi("", false);
+        if ((int)this.Job().GetRights().aar() == 0) {
+            this.StatusText = this.Job().GetRefusalText("", false);
             return procesoCorrecto;
         }
 
-        if ((int)this.Job().bnt().abn() == 0) {
-            this.StatusText = this.Job().boi("", false);
+        if ((int)this.Job().GetRights().abn() == 0) {
+            this.StatusText = this.Job().GetRefusalText("", false);
             return procesoCorrecto;
         }
 
@@ -249,66 +249,66 @@ sealed class SyncWorker : SyncTaskBase {
         table = this.Data().Tables["TableListasOld"];
 
         // Consulta kit y Secciones
-        if (this.Job().bns().bos()) {
+        if (this.Job().GetDatabase().IsKitMode()) {
 
             // Hoja de despiece
             WhereGoup = new ParameterSet();
-            WhereGoup.adf("#K", ParameterKind.Equal);
+            WhereGoup.Add("#K", ParameterKind.Equal);
 
             // Carga Campos de consulta
 
-            string[] lstCamposConsulta = {string.Format("", this.Job().bns().boq().apw),
+            string[] lstCamposConsulta = {string.Format("", this.Job().GetDatabase().GetCompany().Code),
                 ""};
-            fields = QueryExecutor.ParamBuilder.ajc(lstCamposConsulta);
-            AccesoMotorPlus = QueryExecutor.ajb((DbConnection)this.Job().bns().bop(), "", fields, (QueryOptions)null, WhereGoup, 0, -1);
+            fields = QueryExecutor.ParamBuilder.Join(lstCamposConsulta);
+            AccesoMotorPlus = QueryExecutor.Select((DbConnection)this.Job().GetDatabase().GetMainConnection(), "", fields, (QueryOptions)null, WhereGoup, 0, -1);
 
             if (AccesoMotorPlus != null) {
-                // The body runs once before bal() is consulted, so a non-null cursor is treated as
+                // The body runs once before MoveNext() is consulted, so a non-null cursor is treated as
                 // already positioned on its first row.
                 do {
                     // Cancellation is checked before each row is added. A cancelled run returns
                     // false and leaves the rows read so far in the table.
-                    if (this.Job().bny()) {
+                    if (this.Job().IsStopRequested()) {
                         return result;
                     }
                     row = table.NewRow();
 
                     row["Guid"] = System.Guid.NewGuid();
-                    // In kit mode the article code is passed through bog. The list branch below
+                    // In kit mode the article code is passed through NormalizeCode. The list branch below
                     // stores it as read.
-                    row["Articulo"] = this.Job().bog(AccesoMotorPlus.bal("#K").AsString());
-                    row["Lista"] = AccesoMotorPlus.bal("Lista").AsString();
+                    row["Articulo"] = this.Job().NormalizeCode(AccesoMotorPlus.GetField("#K").AsString());
+                    row["Lista"] = AccesoMotorPlus.GetField("Lista").AsString();
                     // Every loaded row starts with Actualizar = 1, and LoadDocuments lowers it to
                     // 0 when it is matched.
                     row["Actualizar"] = 1;
                     table.Rows.Add(row);
 
-                } while (AccesoMotorPlus.bal() == true);
+                } while (AccesoMotorPlus.MoveNext() == true);
             }
         }
         else {
             // Listas de materiales
             WhereGoup = new ParameterSet();
-            WhereGoup.adf("#S", ParameterKind.Equal);
+            WhereGoup.Add("#S", ParameterKind.Equal);
 
             // Carga Campos de consulta
-            string[] lstCamposConsulta = {string.Format("", this.Job().bns().boq().apw),
+            string[] lstCamposConsulta = {string.Format("", this.Job().GetDatabase().GetCompany().Code),
                 ""};
-            fields = QueryExecutor.ParamBuilder.ajc(lstCamposConsulta);
-            AccesoMotorPlus = QueryExecutor.ajb((DbConnection)this.Job().bns().bop(), "", fields, (QueryOptions)null, WhereGoup, 0, -1);
+            fields = QueryExecutor.ParamBuilder.Join(lstCamposConsulta);
+            AccesoMotorPlus = QueryExecutor.Select((DbConnection)this.Job().GetDatabase().GetMainConnection(), "", fields, (QueryOptions)null, WhereGoup, 0, -1);
 
             if (AccesoMotorPlus != null) {
                 do {
-                    if (this.Job().bny()) {
+                    if (this.Job().IsStopRequested()) {
                         return result;
                     }
                     row = table.NewRow();
                     row["Guid"] = System.Guid.NewGuid();
-                    row["Articulo"] = AccesoMotorPlus.bal("#S").AsString();
-                    row["Lista"] = AccesoMotorPlus.bal("").AsString();
+                    row["Articulo"] = AccesoMotorPlus.GetField("#S").AsString();
+                    row["Lista"] = AccesoMotorPlus.GetField("").AsString();
                     row["Actualizar"] = 1;
                     table.Rows.Add(row);
-                } while (AccesoMotorPlus.bal() == true);
+                } while (AccesoMotorPlus.MoveNext() == true);
             }
         }
 
@@ -317,7 +317,7 @@ sealed class SyncWorker : SyncTaskBase {
         // The same #S filter is used for all three passes. Only the query source and the target
         // table change per pass.
         WhereGoup = new ParameterSet();
-        WhereGoup.adf("#S", ParameterKind.Equal);
+        WhereGoup.Add("#S", ParameterKind.Equal);
 
         // Pass 1 fills the line table, pass 2 the routing table and pass 3 the notes table. The
         // same row layout is used for each.
@@ -343,23 +343,23 @@ sealed class SyncWorker : SyncTaskBase {
             }
 
             // Carga Campos de consulta
-            string[] lstCamposConsulta2 = {string.Format("", this.Job().bns().boq().apw),
+            string[] lstCamposConsulta2 = {string.Format("", this.Job().GetDatabase().GetCompany().Code),
                 ""};
-            fields = QueryExecutor.ParamBuilder.ajc(lstCamposConsulta2);
-            AccesoMotorPlus = QueryExecutor.ajb((DbConnection)this.Job().bns().bop(), WhereAgurpadorSQLite, fields, (QueryOptions)null, WhereGoup, 0, -1);
+            fields = QueryExecutor.ParamBuilder.Join(lstCamposConsulta2);
+            AccesoMotorPlus = QueryExecutor.Select((DbConnection)this.Job().GetDatabase().GetMainConnection(), WhereAgurpadorSQLite, fields, (QueryOptions)null, WhereGoup, 0, -1);
 
             if (AccesoMotorPlus != null) {
                 do {
-                    if (this.Job().bny()) {
+                    if (this.Job().IsStopRequested()) {
                         return result;
                     }
                     row = table.NewRow();
                     row["Guid"] = System.Guid.NewGuid();
-                    row["Articulo"] = AccesoMotorPlus.bal("#S").AsString();
-                    row["Lista"] = AccesoMotorPlus.bal("Lista").AsString();
+                    row["Articulo"] = AccesoMotorPlus.GetField("#S").AsString();
+                    row["Lista"] = AccesoMotorPlus.GetField("Lista").AsString();
                     row["Actualizar"] = 1;
                     table.Rows.Add(row);
-                } while (AccesoMotorPlus.bal() == true);
+                } while (AccesoMotorPlus.MoveNext() == true);
             }
         }
 
@@ -381,7 +381,7 @@ sealed class SyncWorker : SyncTaskBase {
         bool result = false;
 
         //Se comprueba la hoja de despiece o las listas
-        aSeccionCursor = this.Job().bns().bos();
+        aSeccionCursor = this.Job().GetDatabase().IsKitMode();
         this.Worker().ReportProgress(0, string.Format("Inicio Consulta {0}.", aSeccionCursor ? "Kits" : "Listas de materiales"));
 
         // The log and its flag are reset here, so each run shows only the entries it produced
@@ -401,12 +401,12 @@ sealed class SyncWorker : SyncTaskBase {
 
         //Campos de consulta
         lstCamposConsulta = new string[3];
-        lstCamposConsulta[0] = string.Format("", this.Job().bns().boq().apw);
+        lstCamposConsulta[0] = string.Format("", this.Job().GetDatabase().GetCompany().Code);
         lstCamposConsulta[1] = "";
         lstCamposConsulta[2] = "";
 
-        CommandText nCampos = QueryExecutor.ParamBuilder.ajc(lstCamposConsulta);
-        aCursorLista = QueryExecutor.ajb((DbConnection)this.Job().bns().bop(), aTablaConsulta, nCampos, (QueryOptions)null, (ParameterSet)null, 0, -1);
+        CommandText nCampos = QueryExecutor.ParamBuilder.Join(lstCamposConsulta);
+        aCursorLista = QueryExecutor.Select((DbConnection)this.Job().GetDatabase().GetMainConnection(), aTablaConsulta, nCampos, (QueryOptions)null, (ParameterSet)null, 0, -1);
 
         if (aCursorLista != null) {
             aUltimoListaConsultada = 0;
@@ -415,51 +415,51 @@ sealed class SyncWorker : SyncTaskBase {
                 // Progress is reported every 100 rows only (100, 200, …), which keeps
                 // ReportProgress traffic to the UI thread low on large cursors.
                 if (aUltimoListaConsultada % 100 == 0)
-                    this.Worker().ReportProgress(0, string.Format("Consulta {0} linea {1} de {2}.", aSeccionCursor ? "Kits" : "Listas de materiales", aUltimoListaConsultada, aCursorLista.bak));
+                    this.Worker().ReportProgress(0, string.Format("Consulta {0} linea {1} de {2}.", aSeccionCursor ? "Kits" : "Listas de materiales", aUltimoListaConsultada, aCursorLista.RowCount));
 
-                if (this.Job().bny()) {
+                if (this.Job().IsStopRequested()) {
                     return result;
                 }
                 // The OLEpro value of the current cursor row is passed to every EnsureListRow call
                 // below, and it appears in their log messages.
-                aIdLinea = aCursorLista.bal("OLEpro").AsInt();
+                aIdLinea = aCursorLista.GetField("OLEpro").AsInt();
                 // In kit mode two article codes per row are checked against the list table.
                 // Otherwise only one is.
                 if (aSeccionCursor) {
-                    this.EnsureListRow(tableTablet, this.Job().bog(aCursorLista.bal("ArticuloLinea").AsString()), aIdLinea, "");
-                    this.EnsureListRow(tableTablet, this.Job().bog(aCursorLista.bal("").AsString()), aIdLinea, "");
+                    this.EnsureListRow(tableTablet, this.Job().NormalizeCode(aCursorLista.GetField("ArticuloLinea").AsString()), aIdLinea, "");
+                    this.EnsureListRow(tableTablet, this.Job().NormalizeCode(aCursorLista.GetField("").AsString()), aIdLinea, "");
                 }
                 else {
-                    this.EnsureListRow(tableTablet, aCursorLista.bal("").AsString(), aIdLinea, "");
+                    this.EnsureListRow(tableTablet, aCursorLista.GetField("").AsString(), aIdLinea, "");
                 }
-                this.EnsureListRow(tableLineaLista, aCursorLista.bal("").AsString(), aIdLinea, "");
-                this.EnsureListRow(tableLineaRouting, aCursorLista.bal("").AsString(), aIdLinea, "");
-                this.EnsureListRow(tableNotaLista, aCursorLista.bal("").AsString(), aIdLinea, "");
+                this.EnsureListRow(tableLineaLista, aCursorLista.GetField("").AsString(), aIdLinea, "");
+                this.EnsureListRow(tableLineaRouting, aCursorLista.GetField("").AsString(), aIdLinea, "");
+                this.EnsureListRow(tableNotaLista, aCursorLista.GetField("").AsString(), aIdLinea, "");
 
                 // The variant date is checked only for components whose OpcionalComopnente is
                 // neither "SI" nor "UNO".
-                if (!(aCursorLista.bal("OpcionalComopnente").AsString() == "SI") && !(aCursorLista.bal("OpcionalComopnente").AsString() == "UNO")) {
+                if (!(aCursorLista.GetField("OpcionalComopnente").AsString() == "SI") && !(aCursorLista.GetField("OpcionalComopnente").AsString() == "UNO")) {
 
                     // new DateTime(1, 1, 1) equals DateTime.MinValue. A component whose variant
                     // date comes back as this value is logged as having no date.
-                    if (aCursorLista.bal("FechaVariante").AsDate() == new System.DateTime(1, 1, 1)) {
+                    if (aCursorLista.GetField("FechaVariante").AsDate() == new System.DateTime(1, 1, 1)) {
                         this.AddLog(string.Format("OPCIONALES NO SE IMPORTARAN. Lista : {0} - Componente : {1} sin fecha de variante",
-                            aCursorLista.bal("OLEpro").AsInt(),
-                            aCursorLista.bal("ArticuloN").AsString()));
+                            aCursorLista.GetField("OLEpro").AsInt(),
+                            aCursorLista.GetField("ArticuloN").AsString()));
                     }
-                    else if (aCursorLista.bal("FechaVariante").AsDate() < this.Job().bns().boq().apx ||
-                         aCursorLista.bal("FechaVariante").AsDate() > this.Job().bns().boq().apy) {
+                    else if (aCursorLista.GetField("FechaVariante").AsDate() < this.Job().GetDatabase().GetCompany().StartDate ||
+                         aCursorLista.GetField("FechaVariante").AsDate() > this.Job().GetDatabase().GetCompany().EndDate) {
 
                         string aFormato = "OPCIONALES NO SE IMPORTARAN. Lista : {0} - Componente : {1} con fecha variante {2} Añadida > {3}";
                         aValorParametros = new object[4];
-                        aValorParametros[0] = aCursorLista.bal("OLEpro").AsInt();
-                        aValorParametros[1] = aCursorLista.bal("ArticuloN").AsString();
-                        aValorParametros[2] = aCursorLista.bal("FechaVariante").AsDate().ToShortDateString();
-                        aValorParametros[3] = this.Job().bns().boq().apw;
+                        aValorParametros[0] = aCursorLista.GetField("OLEpro").AsInt();
+                        aValorParametros[1] = aCursorLista.GetField("ArticuloN").AsString();
+                        aValorParametros[2] = aCursorLista.GetField("FechaVariante").AsDate().ToShortDateString();
+                        aValorParametros[3] = this.Job().GetDatabase().GetCompany().Code;
                         this.AddLog(string.Format(aFormato, aValorParametros));
                     }
                 }
-            } while (aCursorLista.bal() == true);
+            } while (aCursorLista.MoveNext() == true);
         }
 
         result = true;

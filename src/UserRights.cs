@@ -13,128 +13,128 @@ internal sealed class UserRights
         this.context = context;
     }
 
-    public string aam()
+    public string GetUserName()
     {
         return (string)new SettingStore(this.context, "Rights").GetValue("User", ValueKind.Text, Environment.UserName);
     }
 
-    public ResultCode bis(string right)
+    public ResultCode GetRight(string right)
     {
         return (ResultCode)(int)new SettingStore(this.context, "Rights").GetValue(right, ValueKind.Integer, (int)ResultCode.Success);
     }
 
-    public bool bit(string right)
+    public bool HasRight(string right)
     {
-        return this.bis(right) != ResultCode.Refused;
+        return this.GetRight(right) != ResultCode.Refused;
     }
 
     public ResultCode aap()
     {
-        return this.bis("aap");
+        return this.GetRight("aap");
     }
 
     public ResultCode aar()
     {
-        return this.bis("aar");
+        return this.GetRight("aar");
     }
 
     public ResultCode aas()
     {
-        return this.bis("aas");
+        return this.GetRight("aas");
     }
 
     public ResultCode aat()
     {
-        return this.bis("aat");
+        return this.GetRight("aat");
     }
 
     public ResultCode aau()
     {
-        return this.bis("aau");
+        return this.GetRight("aau");
     }
 
     public ResultCode aav()
     {
-        return this.bis("aav");
+        return this.GetRight("aav");
     }
 
     public ResultCode aaw()
     {
-        return this.bis("aaw");
+        return this.GetRight("aaw");
     }
 
     public ResultCode aax()
     {
-        return this.bis("aax");
+        return this.GetRight("aax");
     }
 
     public ResultCode aay()
     {
-        return this.bis("aay");
+        return this.GetRight("aay");
     }
 
     public ResultCode aaz()
     {
-        return this.bis("aaz");
+        return this.GetRight("aaz");
     }
 
     public ResultCode aba()
     {
-        return this.bis("aba");
+        return this.GetRight("aba");
     }
 
     public ResultCode abb()
     {
-        return this.bis("abb");
+        return this.GetRight("abb");
     }
 
     public ResultCode abc()
     {
-        return this.bis("abc");
+        return this.GetRight("abc");
     }
 
     public ResultCode abh()
     {
-        return this.bis("abh");
+        return this.GetRight("abh");
     }
 
     public ResultCode abi()
     {
-        return this.bis("abi");
+        return this.GetRight("abi");
     }
 
     public ResultCode abj()
     {
-        return this.bis("abj");
+        return this.GetRight("abj");
     }
 
     public ResultCode abk()
     {
-        return this.bis("abk");
+        return this.GetRight("abk");
     }
 
     public ResultCode abl()
     {
-        return this.bis("abl");
+        return this.GetRight("abl");
     }
 
     public ResultCode abm()
     {
-        return this.bis("abm");
+        return this.GetRight("abm");
     }
 
     public ResultCode abn()
     {
-        return this.bis("abn");
+        return this.GetRight("abn");
     }
 
     public ResultCode biq()
     {
-        return this.bis("biq");
+        return this.GetRight("biq");
     }
 
     public ResultCode biv()
     {
-        return this.bis("biv");
+        return this.GetRight("biv");
     }
 }

@@ -6,7 +6,7 @@ public class DataLayerTests
 {
     private static DbConnection Seed(AppContext context)
     {
-        DbConnection conn = context.bns().bop();
+        DbConnection conn = context.GetDatabase().GetMainConnection();
         using (var command = conn.CreateCommand("CREATE TABLE T (id INTEGER, name TEXT, amount REAL, day DATETIME);" +
             "INSERT INTO T VALUES (1, 'a', 1.5, '2026-01-02 00:00:00'), (2, 'b', 2.5, '2026-02-03 00:00:00'), (3, 'c', 3.5, '2026-03-04 00:00:00'), (4, 'd', 4.5, '2026-04-05 00:00:00');"))
         {
@@ -22,9 +22,9 @@ public class DataLayerTests
         {
             do
             {
-                ids.Add(reader.bal("id").AsInt());
+                ids.Add(reader.GetField("id").AsInt());
             }
-            while (reader.bal());
+            while (reader.MoveNext());
         }
         return ids.ToArray();
     }
@@ -33,34 +33,34 @@ public class DataLayerTests
     public void QueryJoinsConditionsBracketsAndOrder()
     {
         DbConnection conn = Seed(TestHost.NewContext());
-        CommandText where = QueryExecutor.ParamBuilder.ajc(new[] { "id > 1", "id < 5" });
-        where.gw();
-        where.gu();
-        QueryExecutor.ParamBuilder.ajc(ref where, true, new[] { "name = 'b'", "name = 'd'" });
-        where.gv();
+        CommandText where = QueryExecutor.ParamBuilder.Join(new[] { "id > 1", "id < 5" });
+        where.AppendAnd();
+        where.OpenGroup();
+        QueryExecutor.ParamBuilder.Join(ref where, true, new[] { "name = 'b'", "name = 'd'" });
+        where.CloseGroup();
         Assert.Equal("id > 1 AND id < 5 AND (name = 'b' OR name = 'd')", where.ToString());
         ParameterSet order = new ParameterSet();
-        order.adf("id", ParameterKind.Descending);
-        DataCommand reader = QueryExecutor.ajb(conn, "T", where, null, order, 0, -1);
-        Assert.Equal(2, reader.bak);
-        Assert.Equal("d", reader.bal("name").AsString());
-        Assert.Equal(4.5m, reader.bal("amount").AsDecimal());
-        Assert.Equal(new DateTime(2026, 4, 5), reader.bal("day").AsDate());
-        Assert.True(reader.bal());
-        Assert.Equal("b", reader.bal("name").AsString());
-        Assert.False(reader.bal());
-        Assert.Equal(new[] { 2, 3 }, Ids(QueryExecutor.ajb(conn, "T", null, null, null, 1, 2)));
-        Assert.Null(QueryExecutor.ajb(conn, "T", QueryExecutor.ParamBuilder.ajc(new[] { "id > 9" }), null, null, 0, -1));
+        order.Add("id", ParameterKind.Descending);
+        DataCommand reader = QueryExecutor.Select(conn, "T", where, null, order, 0, -1);
+        Assert.Equal(2, reader.RowCount);
+        Assert.Equal("d", reader.GetField("name").AsString());
+        Assert.Equal(4.5m, reader.GetField("amount").AsDecimal());
+        Assert.Equal(new DateTime(2026, 4, 5), reader.GetField("day").AsDate());
+        Assert.True(reader.MoveNext());
+        Assert.Equal("b", reader.GetField("name").AsString());
+        Assert.False(reader.MoveNext());
+        Assert.Equal(new[] { 2, 3 }, Ids(QueryExecutor.Select(conn, "T", null, null, null, 1, 2)));
+        Assert.Null(QueryExecutor.Select(conn, "T", QueryExecutor.ParamBuilder.Join(new[] { "id > 9" }), null, null, 0, -1));
     }
 
     [Fact]
     public void DeleteCountsTheMatchedRowsInsideTheTransaction()
     {
         DbConnection conn = Seed(TestHost.NewContext());
-        conn.ajp();
-        Assert.Equal(2, conn.ajo("T", QueryExecutor.ParamBuilder.ajc(new[] { "id <= 2" })));
-        conn.ajq();
-        Assert.Equal(new[] { 3, 4 }, Ids(QueryExecutor.ajb(conn, "T", null, null, null, 0, -1)));
+        conn.BeginTransaction();
+        Assert.Equal(2, conn.Delete("T", QueryExecutor.ParamBuilder.Join(new[] { "id <= 2" })));
+        conn.Commit();
+        Assert.Equal(new[] { 3, 4 }, Ids(QueryExecutor.Select(conn, "T", null, null, null, 0, -1)));
     }
 
     [Fact]
@@ -78,10 +78,10 @@ public class DataLayerTests
     public void RightIsGrantedUntilTheSettingsRefuseIt()
     {
         AppContext context = TestHost.NewContext();
-        Assert.Equal(ResultCode.Success, context.bnt().aat());
+        Assert.Equal(ResultCode.Success, context.GetRights().aat());
         TestHost.Refuse(context, "aat");
-        Assert.Equal(ResultCode.Refused, context.bnt().aat());
-        Assert.True(context.bnt().bit("other"));
+        Assert.Equal(ResultCode.Refused, context.GetRights().aat());
+        Assert.True(context.GetRights().HasRight("other"));
     }
 
     [Fact]

@@ -24,7 +24,7 @@ public class MigrationTests
 
     private static bool[] Values(MigrationOptions o)
     {
-        return new[] { o.bdv(), o.hl(), o.hm(), o.hn(), o.ho(), o.hp(), o.hq(), o.hr(), o.hs(), o.ht() };
+        return new[] { o.GetOption1(), o.GetOption2(), o.GetOption3(), o.GetOption4(), o.GetOption5(), o.GetOption6(), o.GetOption7(), o.GetOption8(), o.GetOption9(), o.GetDryRun() };
     }
 
     private static void Check(Form form, string box, bool value)
@@ -37,8 +37,8 @@ public class MigrationTests
     {
         var options = new MigrationOptions(TestHost.NewContext());
         bool[] start = { true, false, true, false, true, false, true, false, true, false };
-        options.hk(start[0]); options.hl(start[1]); options.hm(start[2]); options.hn(start[3]); options.ho(start[4]);
-        options.hp(start[5]); options.hq(start[6]); options.hr(start[7]); options.hs(start[8]); options.ht(start[9]);
+        options.SetOption1(start[0]); options.SetOption2(start[1]); options.SetOption3(start[2]); options.SetOption4(start[3]); options.SetOption5(start[4]);
+        options.SetOption6(start[5]); options.SetOption7(start[6]); options.SetOption8(start[7]); options.SetOption9(start[8]); options.SetDryRun(start[9]);
 
         // Every box is flipped from what Load put in it; the safeguard ends ticked, so no prompt.
         var result = Save(options, form => { foreach (string box in Boxes) { var c = (CheckBox)form.Controls.Find(box, true)[0]; c.Checked = !c.Checked; } });
@@ -51,19 +51,19 @@ public class MigrationTests
     public void SaveRefusesNoChoiceAndADeclinedSafeguardWithoutWriting()
     {
         var options = new MigrationOptions(TestHost.NewContext());
-        options.hs(true);
-        options.ht(true);
+        options.SetOption9(true);
+        options.SetDryRun(true);
 
         // Nothing ticked: the warning is shown and nothing is written.
         var result = Save(options, form => Check(form, Boxes[8], false));
         Assert.NotEqual(DialogResult.OK, result);
-        Assert.True(options.hs());
+        Assert.True(options.GetOption9());
 
         // A choice, but the safeguard unticked and its question not answered Yes.
         result = Save(options, form => { Check(form, Boxes[0], true); Check(form, Boxes[9], false); });
         Assert.NotEqual(DialogResult.OK, result);
-        Assert.False(options.bdv());
-        Assert.True(options.ht());
+        Assert.False(options.GetOption1());
+        Assert.True(options.GetDryRun());
     }
 
     [Theory]
@@ -74,9 +74,9 @@ public class MigrationTests
         var context = TestHost.NewContext();
         TestHost.Refuse(context, right);
         var options = new MigrationOptions(context);
-        options.hk(option1);
+        options.SetOption1(option1);
         // Phase First would run a query on a hidden table name and throw.
-        options.hs(true);
+        options.SetOption9(true);
         var runner = new MigrationRunner(context, options, new BackgroundWorker { WorkerReportsProgress = true });
 
         runner.Run();
@@ -91,7 +91,7 @@ public class MigrationTests
     {
         var context = TestHost.NewContext();
         var options = new MigrationOptions(context);
-        options.hp(true);
+        options.SetOption6(true);
         var runner = new MigrationRunner(context, options, new BackgroundWorker { WorkerReportsProgress = true });
         var panel = new Panel();
 

@@ -29,7 +29,7 @@ public class StockBalanceTests
 
     private static void Exec(AppContext context, string sql, params object[] values)
     {
-        using (SqliteCommand command = context.bns().bop().Connection.CreateCommand())
+        using (SqliteCommand command = context.GetDatabase().GetMainConnection().Connection.CreateCommand())
         {
             command.CommandText = sql;
             for (int i = 0; i < values.Length; i += 2) command.Parameters.AddWithValue((string)values[i], values[i + 1]);
