@@ -174,12 +174,12 @@ internal sealed class AppContext2 : SyncTaskBase
         {
             if (this.Context.GetDatabase().IsKitMode())
             {
-                if ((int)this.Context.GetRights().aat() == 0)
+                if (this.Context.GetRights().aat() == ResultCode.Refused)
                 {
                     return this.Fail(1574697007);
                 }
             }
-            else if ((int)this.Context.GetRights().abi() == 0)
+            else if (this.Context.GetRights().abi() == ResultCode.Refused)
             {
                 return this.Fail(1574697007);
             }
@@ -188,12 +188,12 @@ internal sealed class AppContext2 : SyncTaskBase
         {
             if (this.Context.GetDatabase().IsKitMode())
             {
-                if ((int)this.Context.GetRights().aau() == 0)
+                if (this.Context.GetRights().aau() == ResultCode.Refused)
                 {
                     return this.Fail(1574696977);
                 }
             }
-            else if ((int)this.Context.GetRights().abj() == 0)
+            else if (this.Context.GetRights().abj() == ResultCode.Refused)
             {
                 return this.Fail(1574696977);
             }
@@ -202,12 +202,12 @@ internal sealed class AppContext2 : SyncTaskBase
         {
             if (this.Context.GetDatabase().IsKitMode())
             {
-                if ((int)this.Context.GetRights().aav() == 0)
+                if (this.Context.GetRights().aav() == ResultCode.Refused)
                 {
                     return this.Fail(1574697082);
                 }
             }
-            else if ((int)this.Context.GetRights().abk() == 0)
+            else if (this.Context.GetRights().abk() == ResultCode.Refused)
             {
                 return this.Fail(1574697082);
             }
@@ -216,12 +216,12 @@ internal sealed class AppContext2 : SyncTaskBase
         {
             if (this.Context.GetDatabase().IsKitMode())
             {
-                if ((int)this.Context.GetRights().aaw() == 0)
+                if (this.Context.GetRights().aaw() == ResultCode.Refused)
                 {
                     return this.Fail(1574697055);
                 }
             }
-            else if ((int)this.Context.GetRights().abl() == 0)
+            else if (this.Context.GetRights().abl() == ResultCode.Refused)
             {
                 return this.Fail(1574697055);
             }
@@ -230,12 +230,12 @@ internal sealed class AppContext2 : SyncTaskBase
         {
             if (this.Context.GetDatabase().IsKitMode())
             {
-                if ((int)this.Context.GetRights().aas() == 0)
+                if (this.Context.GetRights().aas() == ResultCode.Refused)
                 {
                     return this.Fail(1574697350);
                 }
             }
-            else if ((int)this.Context.GetRights().abh() == 0)
+            else if (this.Context.GetRights().abh() == ResultCode.Refused)
             {
                 return this.Fail(1574697350);
             }
@@ -243,40 +243,40 @@ internal sealed class AppContext2 : SyncTaskBase
         // All seven Display options rely on one permission, so losing it blocks any of them.
         if (this.Rules.ShowZeroRows() || this.Rules.ShowPercentages() || this.Rules.ShowCharts() || this.Rules.ShowLegend() || this.Rules.UseCompactLayout() || this.Rules.PrintOnLoad() || this.Rules.ExportCsv())
         {
-            if ((int)this.Context.GetRights().biv() == 0)
+            if (this.Context.GetRights().biv() == ResultCode.Refused)
             {
                 return this.Fail(1574697464);
             }
         }
-        if (this.Rules.GroupByDate() && (int)this.Context.GetRights().biq() == 0)
+        if (this.Rules.GroupByDate() && this.Context.GetRights().biq() == ResultCode.Refused)
         {
             return this.Fail(1574697260);
         }
-        if (this.Rules.SortAscending() && (int)this.Context.GetRights().aap() == 0)
+        if (this.Rules.SortAscending() && this.Context.GetRights().aap() == ResultCode.Refused)
         {
             return this.Fail(1574697239);
         }
-        if (this.Rules.ShowGridLines() && (int)this.Context.GetRights().aax() == 0)
+        if (this.Rules.ShowGridLines() && this.Context.GetRights().aax() == ResultCode.Refused)
         {
             return this.Fail(1574682747);
         }
-        if (this.Rules.AutoRefresh() && (int)this.Context.GetRights().aba() == 0)
+        if (this.Rules.AutoRefresh() && this.Context.GetRights().aba() == ResultCode.Refused)
         {
             return this.Fail(1574683046);
         }
-        if (this.Rules.ConfirmDelete() && (int)this.Context.GetRights().aay() == 0)
+        if (this.Rules.ConfirmDelete() && this.Context.GetRights().aay() == ResultCode.Refused)
         {
             return this.Fail(1574683069);
         }
-        if (this.Rules.ShowSubtotals() && (int)this.Context.GetRights().abb() == 0)
+        if (this.Rules.ShowSubtotals() && this.Context.GetRights().abb() == ResultCode.Refused)
         {
             return this.Fail(1574683029);
         }
-        if (this.Rules.ShowRowNumbers() && (int)this.Context.GetRights().abc() == 0)
+        if (this.Rules.ShowRowNumbers() && this.Context.GetRights().abc() == ResultCode.Refused)
         {
             return this.Fail(1574683134);
         }
-        if (this.Rules.HighlightNegatives() && (int)this.Context.GetRights().aaz() == 0)
+        if (this.Rules.HighlightNegatives() && this.Context.GetRights().aaz() == ResultCode.Refused)
         {
             return this.Fail(1574683095);
         }
@@ -677,7 +677,7 @@ internal sealed class AppContext2 : SyncTaskBase
                 QueryExecutor.ParamBuilder.Join(ref condition, flagConditions);
             }
 
-            DataCommand reader = QueryExecutor.Select((DbConnection)this.Context.GetDatabase().GetMainConnection(), query, condition, (QueryOptions)null, (ParameterSet)null, 0, -1);
+            DataCommand reader = QueryExecutor.Select(this.Context.GetDatabase().GetMainConnection(), query, condition, null, null, 0, -1);
             // A null reader is skipped as if the step were off. It does not count as a failure, so
             // the method can still return true.
             if (reader == null)
@@ -743,7 +743,7 @@ internal sealed class AppContext2 : SyncTaskBase
             string.Format(ResourceStrings.ye(1574649355), code),
             string.Format(ResourceStrings.ye(1574649373), key)
         };
-        DataCommand reader = QueryExecutor.Select((DbConnection)connection, query, QueryExecutor.ParamBuilder.Join(conditions), (QueryOptions)null, parameters, 0, -1);
+        DataCommand reader = QueryExecutor.Select(connection, query, QueryExecutor.ParamBuilder.Join(conditions), null, parameters, 0, -1);
         if (reader != null)
         {
             // If the Saved option is on, history rows dated before the day of the last run are

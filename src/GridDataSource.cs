@@ -61,7 +61,7 @@ internal sealed class GridDataSource
             string.Format(ResourceStrings.ye(1574649355), this.code),
             string.Format(ResourceStrings.ye(1574649373), this.key)
         };
-        DataCommand reader = QueryExecutor.Select(this.context.GetDatabase().GetHistoryConnection(), ResourceStrings.ye(1574649559), QueryExecutor.ParamBuilder.Join(conditions), (QueryOptions)null, parameters, 0, -1);
+        DataCommand reader = QueryExecutor.Select(this.context.GetDatabase().GetHistoryConnection(), ResourceStrings.ye(1574649559), QueryExecutor.ParamBuilder.Join(conditions), null, parameters, 0, -1);
         if (reader == null)
         {
             return table;

@@ -69,13 +69,9 @@ internal sealed class GridDialog : Form
         this.grid.AddColumn(ResourceStrings.ye(1574668172), ResourceStrings.ye(1574649617), true, 100);
         this.grid.AddColumn(ResourceStrings.ye(1574649656), ResourceStrings.ye(1574649656), true, 90);
         this.grid.AddColumn(ResourceStrings.ye(1574667653), ResourceStrings.ye(1574667653), true, 200);
-        LCGrid lCGrid = this.grid;
-        string str = ResourceStrings.ye(1574649415);
-        string str1 = ResourceStrings.ye(1574649415);
-        DataGridViewTextBoxCell dataGridViewTextBoxCell = new DataGridViewTextBoxCell();
         // This column uses an explicit text cell with top-right alignment; the others use the
         // default AddColumn overload.
-        lCGrid.AddColumn(str, str1, dataGridViewTextBoxCell, DataGridViewContentAlignment.TopRight, ResourceStrings.ye(1574649714), true, 100);
+        this.grid.AddColumn(ResourceStrings.ye(1574649415), ResourceStrings.ye(1574649415), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, ResourceStrings.ye(1574649714), true, 100);
         this.grid.AddColumn(ResourceStrings.ye(1574649426), ResourceStrings.ye(1574649723), true, 100);
         this.grid.AddColumn(ResourceStrings.ye(1574649607), ResourceStrings.ye(1574649607), true, 60);
         // Binding comes last, after all columns are added, so rows are bound to the defined

@@ -212,22 +212,22 @@ internal sealed class MainForm : Form
     private void PrintReport()
     {
         Cursor = Cursors.WaitCursor;
-        var objEx = new DataSetBuilder(GetContext().Context);
-        var ds = objEx.Init();
+        var builder = new DataSetBuilder(GetContext().Context);
+        var ds = builder.Init();
         // Exports the bound view, so the report holds only the rows that are filtered and sorted
         // on screen.
-        var dtb = objEx.getTable(bindingSource, ResourceStrings.ye(1574682942), false, null, null);
-        ds.Tables.Add(dtb);
-        var objF = new ReportViewer(2, ds, GetContext().Context.GetReportPath(), GetContext().Context.GetLanguage(), true);
+        var table = builder.getTable(bindingSource, ResourceStrings.ye(1574682942), false, null, null);
+        ds.Tables.Add(table);
+        var viewer = new ReportViewer(2, ds, GetContext().Context.GetReportPath(), GetContext().Context.GetLanguage(), true);
         // The same flag turns these three options off and the fourth on.
-        objF.SetPrintEnabled(!GetContext().Context.IsRestricted());
-        objF.SetExportEnabled(!GetContext().Context.IsRestricted());
-        objF.SetDesignEnabled(!GetContext().Context.IsRestricted());
-        objF.SetShowToolbar(true);
-        objF.SetShowStatusBar(true);
-        objF.SetShowZoom(true);
-        objF.SetRestricted(GetContext().Context.IsRestricted());
-        objF.ShowReport();
+        viewer.SetPrintEnabled(!GetContext().Context.IsRestricted());
+        viewer.SetExportEnabled(!GetContext().Context.IsRestricted());
+        viewer.SetDesignEnabled(!GetContext().Context.IsRestricted());
+        viewer.SetShowToolbar(true);
+        viewer.SetShowStatusBar(true);
+        viewer.SetShowZoom(true);
+        viewer.SetRestricted(GetContext().Context.IsRestricted());
+        viewer.ShowReport();
         Cursor = Cursors.Default;
     }
 
@@ -242,8 +242,8 @@ internal sealed class MainForm : Form
         // Current is null when the view is empty; the buttons are disabled then, but this cast
         // would throw.
         var row = ((DataRowView)bindingSource.Current).Row;
-        var objf = new GridDataSource(GetContext().Context, row[ResourceStrings.ye(1574649543)].ToString(), row[ResourceStrings.ye(1574668051)].ToString());
-        objf.ShowHistory();
+        var history = new GridDataSource(GetContext().Context, row[ResourceStrings.ye(1574649543)].ToString(), row[ResourceStrings.ye(1574668051)].ToString());
+        history.ShowHistory();
         Cursor = Cursors.Default;
     }
 

@@ -1,5 +1,5 @@
 /// <summary>
-/// The answer of a rights check; callers test (int)code == 0 as a refusal.
+/// The answer of a rights check.
 /// </summary>
 internal enum ResultCode
 {

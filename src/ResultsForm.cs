@@ -87,9 +87,9 @@ internal sealed class ResultsForm : Form
 
             // This flag picks the wording of the status label, of the first two tab captions and
             // of the first column header in BindGrid. Those three places must agree.
-            bool bool_1 = (GetContext().Job().GetDatabase().IsKitMode());
+            bool isKitMode = GetContext().Job().GetDatabase().IsKitMode();
 
-            label1.Text = String.Format(ResourceStrings.ye(1574666681), (bool_1 ? ResourceStrings.ye(1574666735) : ResourceStrings.ye(1574666646)));
+            label1.Text = String.Format(ResourceStrings.ye(1574666681), (isKitMode ? ResourceStrings.ye(1574666735) : ResourceStrings.ye(1574666646)));
             textBox1.Text = GetContext().Log();
             panel5.Visible = GetContext().HasLogEntries();
             // The report button is shown only when there is log content, which overrides the
@@ -111,7 +111,7 @@ internal sealed class ResultsForm : Form
             // tabs get one count and the even tabs the other, matching the errors flag in
             // BindGrid.
             countErrorUser = GetContext().Data().Tables[ResourceStrings.ye(1574667310)].Select(String.Format(ResourceStrings.ye(1574666928), 1)).Length;
-            tabPage1.Text = String.Format(ResourceStrings.ye(1574666884), ((bool_1) ? ResourceStrings.ye(1574667006) : ResourceStrings.ye(1574666989)), countErrorUser.ToString());
+            tabPage1.Text = String.Format(ResourceStrings.ye(1574666884), (isKitMode ? ResourceStrings.ye(1574667006) : ResourceStrings.ye(1574666989)), countErrorUser.ToString());
             if (countErrorUser == 0)
             {
                 // Image 2 replaces the tab's designer icon (0 or 1) when its count is zero. A
@@ -120,7 +120,7 @@ internal sealed class ResultsForm : Form
             }
 
             countErrorUser = GetContext().Data().Tables[ResourceStrings.ye(1574667310)].Select(String.Format(ResourceStrings.ye(1574666953), 1)).Length;
-            tabPage2.Text = String.Format(ResourceStrings.ye(1574666972), ((bool_1) ? ResourceStrings.ye(1574667006) : ResourceStrings.ye(1574666989)), countErrorUser.ToString());
+            tabPage2.Text = String.Format(ResourceStrings.ye(1574666972), (isKitMode ? ResourceStrings.ye(1574667006) : ResourceStrings.ye(1574666989)), countErrorUser.ToString());
             if (countErrorUser == 0)
             {
                 tabPage2.ImageIndex = 2;
@@ -233,20 +233,20 @@ internal sealed class ResultsForm : Form
             this.Cursor = Cursors.WaitCursor;
 
             DataSetBuilder builder = new DataSetBuilder(GetContext().Job());
-            DataSet dataSet_0 = builder.Init();
+            DataSet dataSet = builder.Init();
 
-            DataTable dataTable_0 = new DataTable(ResourceStrings.ye(1574667095));
+            DataTable logTable = new DataTable(ResourceStrings.ye(1574667095));
 
-            dataTable_0.Columns.Add(ResourceStrings.ye(1574678837), typeof(String));
+            logTable.Columns.Add(ResourceStrings.ye(1574678837), typeof(String));
 
-            DataRow dataRow_0 = dataTable_0.NewRow();
-            dataRow_0[ResourceStrings.ye(1574678837)] = this.textBox1.Text;
+            DataRow logRow = logTable.NewRow();
+            logRow[ResourceStrings.ye(1574678837)] = this.textBox1.Text;
 
-            dataTable_0.Rows.Add(dataRow_0);
+            logTable.Rows.Add(logRow);
 
-            dataSet_0.Tables.Add(dataTable_0);
+            dataSet.Tables.Add(logTable);
 
-            ReportViewer viewer = new ReportViewer(0, dataSet_0, GetContext().Job().GetReportPath(), GetContext().Job().GetLanguage(), true);
+            ReportViewer viewer = new ReportViewer(0, dataSet, GetContext().Job().GetReportPath(), GetContext().Job().GetLanguage(), true);
             // The same job flag enables these three viewer options when false and is passed
             // directly to oe below.
             viewer.SetPrintEnabled(!GetContext().Job().IsRestricted());

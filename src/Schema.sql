@@ -1,6 +1,6 @@
 -- The database the program creates when its file is missing.
 
--- Stock balance (job 5): the stock places; one entry per balance date with one balance column
+-- Stock balance: the stock places; one entry per balance date with one balance column
 -- time{nr} per place (places 0 to 9); the article balances behind each entry.
 CREATE TABLE StockPlaces (
     nr INT NOT NULL PRIMARY KEY,

@@ -73,7 +73,6 @@ internal sealed class SettingsForm : Form
 
 	private bool SaveOptions()
 	{
-		bool flag2;
 		// At least one box in the content group must be ticked. ShowTrend is not part of this
 		// check, so trend alone does not satisfy it.
 		if (!includeTotalsCheckBox.Checked)
@@ -81,26 +80,22 @@ internal sealed class SettingsForm : Form
 			if (!includeDetailsCheckBox.Checked && !includeNotesCheckBox.Checked && !includeHeaderCheckBox.Checked && !includeFooterCheckBox.Checked && !groupByDateCheckBox.Checked && !sortAscendingCheckBox.Checked && !showZeroRowsCheckBox.Checked && !showPercentagesCheckBox.Checked && !showChartsCheckBox.Checked && !showLegendCheckBox.Checked && !useCompactLayoutCheckBox.Checked && !printOnLoadCheckBox.Checked && !exportCsvCheckBox.Checked && !showGridLinesCheckBox.Checked && !autoRefreshCheckBox.Checked && !confirmDeleteCheckBox.Checked && !showSubtotalsCheckBox.Checked && !showRowNumbersCheckBox.Checked && !highlightNegativesCheckBox.Checked)
 			{
 				GetOptions().Host().ShowWarning(ResourceStrings.ye(1574695559));
-				flag2 = false;
-				return flag2;
+				return false;
 			}
 		}
-		DateTime d;
-		DateTime dateTime;
+		DateTime startDate;
+		DateTime endDate;
 		// The date-order check applies only when trend is on and the first range entry (index 0)
 		// is chosen; other ranges get their dates from ComputeRange below, so the picker values
 		// are ignored and not validated.
 		if (showTrendCheckBox.Checked && rangeComboBox.SelectedIndex == 0)
 		{
-			DateTime date = endDateInput.SelectedDate;
-			DateTime date2 = startDateInput.SelectedDate;
 			// Compares calendar days only, so a start and end on the same day with different times
 			// pass.
-			if (date.Date < date2.Date)
+			if (endDateInput.SelectedDate.Date < startDateInput.SelectedDate.Date)
 			{
 				GetOptions().Host().ShowWarning(ResourceStrings.ye(1574647279));
-				flag2 = false;
-				return flag2;
+				return false;
 			}
 		}
 		GetOptions().SetIncludeTotals(includeTotalsCheckBox.Checked);
@@ -138,16 +133,11 @@ internal sealed class SettingsForm : Form
 		// EndDate with values computed from Range, after they were copied from the pickers above.
 		if (GetOptions().ShowTrend() && GetOptions().Range() != DateRange.Custom)
 		{
-			// Both out values are seeded with today so they hold a defined date before
-			// ComputeRange assigns them.
-			d = DateTime.Now.Date;
-			dateTime = DateTime.Now.Date;
-			GetOptions().ComputeRange(GetOptions().Range(), out d, out dateTime);
-			GetOptions().SetStartDate(d);
-			GetOptions().SetEndDate(dateTime);
+			GetOptions().ComputeRange(GetOptions().Range(), out startDate, out endDate);
+			GetOptions().SetStartDate(startDate);
+			GetOptions().SetEndDate(endDate);
 		}
-		flag2 = true;
-		return flag2;
+		return true;
 	}
 
 	/// <summary>
@@ -588,17 +578,17 @@ internal sealed class SettingsForm : Form
 		rangeComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
 		rangeComboBox.Font = new Font(ResourceStrings.ye(1574681766), 9f);
 		rangeComboBox.FormattingEnabled = true;
-		ComboBox.ObjectCollection items2 = rangeComboBox.Items;
-		object[] array2 = new object[8];
-		array2[0] = ResourceStrings.ye(1574646781);
-		array2[1] = ResourceStrings.ye(1574646736);
-		array2[2] = ResourceStrings.ye(1574646751);
-		array2[3] = ResourceStrings.ye(1574646572);
-		array2[4] = ResourceStrings.ye(1574646530);
-		array2[5] = ResourceStrings.ye(1574646545);
-		array2[6] = ResourceStrings.ye(1574646642);
-		array2[7] = ResourceStrings.ye(1574646605);
-		items2.AddRange(array2);
+		rangeComboBox.Items.AddRange(new object[]
+		{
+			ResourceStrings.ye(1574646781),
+			ResourceStrings.ye(1574646736),
+			ResourceStrings.ye(1574646751),
+			ResourceStrings.ye(1574646572),
+			ResourceStrings.ye(1574646530),
+			ResourceStrings.ye(1574646545),
+			ResourceStrings.ye(1574646642),
+			ResourceStrings.ye(1574646605)
+		});
 		rangeComboBox.Location = new Point(136, 21);
 		rangeComboBox.Name = ResourceStrings.ye(1574646621);
 		rangeComboBox.Size = new Size(135, 23);

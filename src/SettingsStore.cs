@@ -234,13 +234,13 @@ internal sealed class SettingsStore
         }
         // The text option is wrapped in the same format later applied to each account name, so the
         // Contains test below matches whole wrapped entries rather than bare substrings.
-        string str = string.Format(ResourceStrings.ye(1574696905), this.GetOptionText());
-        DbConnection builder = this.GetSession().GetDatabase().GetMainConnection();
-        string str1 = ResourceStrings.ye(1574696917);
-        string[] strArrays = new string[] { string.Format(ResourceStrings.ye(1574667264), this.GetSession().GetDatabase().GetCompany().Code) };
+        string wrappedOptionText = string.Format(ResourceStrings.ye(1574696905), this.GetOptionText());
+        DbConnection connection = this.GetSession().GetDatabase().GetMainConnection();
+        string table = ResourceStrings.ye(1574696917);
+        string[] conditions = new string[] { string.Format(ResourceStrings.ye(1574667264), this.GetSession().GetDatabase().GetCompany().Code) };
         // A null command means the query returned nothing, so the loop is skipped, the table keeps
         // only earlier rows and the method still returns true.
-        command = QueryExecutor.Select(builder, str1, QueryExecutor.ParamBuilder.Join(strArrays), null, null, 0, -1);
+        command = QueryExecutor.Select(connection, table, QueryExecutor.ParamBuilder.Join(conditions), null, null, 0, -1);
         if (command != null)
         {
             // The do-while reads the first record before asking the command for the next, so the
@@ -286,17 +286,17 @@ internal sealed class SettingsStore
                 dataRow[ResourceStrings.ye(1574697607)] = command.GetField(ResourceStrings.ye(1574667946)).AsInt() - 1;
                 // The row is flagged when its wrapped account name does not appear in the wrapped
                 // text option.
-                dataRow[ResourceStrings.ye(1574697641)] = !str.Contains(string.Format(ResourceStrings.ye(1574696905), dataRow[ResourceStrings.ye(1574697692)].ToString()));
+                dataRow[ResourceStrings.ye(1574697641)] = !wrappedOptionText.Contains(string.Format(ResourceStrings.ye(1574696905), dataRow[ResourceStrings.ye(1574697692)].ToString()));
                 this.GetResultTable().Rows.Add(dataRow);
                 // Lowers the count by one for as long as the check query still returns a record
                 // for this account and current count, so the loop stops at the first count with no
                 // match. It can pass below zero, and a query that always matches would never end.
                 while (true)
                 {
-                    DbConnection checkBuilder = this.GetSession().GetDatabase().GetMainConnection();
-                    string str2 = ResourceStrings.ye(1574695148);
-                    string[] strArrays1 = new string[] { string.Format(ResourceStrings.ye(1574667264), this.GetSession().GetDatabase().GetCompany().Code), string.Format(ResourceStrings.ye(1574695167), dataRow[ResourceStrings.ye(1574697692)].ToString()), ResourceStrings.ye(1574695122), string.Format(ResourceStrings.ye(1574694950), (int)dataRow[ResourceStrings.ye(1574697607)]) };
-                    if (QueryExecutor.Select(checkBuilder, str2, QueryExecutor.ParamBuilder.Join(strArrays1), null, null, 0, -1) == null)
+                    DbConnection checkConnection = this.GetSession().GetDatabase().GetMainConnection();
+                    string checkTable = ResourceStrings.ye(1574695148);
+                    string[] checkConditions = new string[] { string.Format(ResourceStrings.ye(1574667264), this.GetSession().GetDatabase().GetCompany().Code), string.Format(ResourceStrings.ye(1574695167), dataRow[ResourceStrings.ye(1574697692)].ToString()), ResourceStrings.ye(1574695122), string.Format(ResourceStrings.ye(1574694950), (int)dataRow[ResourceStrings.ye(1574697607)]) };
+                    if (QueryExecutor.Select(checkConnection, checkTable, QueryExecutor.ParamBuilder.Join(checkConditions), null, null, 0, -1) == null)
                     {
                         break;
                     }
@@ -330,7 +330,7 @@ internal sealed class SettingsStore
     private bool HasAccess()
     {
         bool flag = false;
-        if ((int)this.GetSession().GetRights().GetRight(ResourceStrings.ye(1574694964)) == 0)
+        if (this.GetSession().GetRights().GetRight(ResourceStrings.ye(1574694964)) == ResultCode.Refused)
         {
             this.SetMessageKey(this.GetSession().GetRefusalText(ResourceStrings.ye(1574694922), false));
             return flag;

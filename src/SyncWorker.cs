@@ -189,39 +189,39 @@ sealed class SyncWorker : SyncTaskBase {
         bool procesoCorrecto = false;
 
         if (this.Job().GetDatabase().IsKitMode()) {
-            if ((int)this.Job().GetRights().GetRight("") == 0) {
+            if (this.Job().GetRights().GetRight("") == ResultCode.Refused) {
                 this.StatusText = this.Job().GetRefusalText("", false);
                 return procesoCorrecto;
             }
 
-            if ((int)this.Job().GetRights().GetRight("") == 0) {
+            if (this.Job().GetRights().GetRight("") == ResultCode.Refused) {
                 this.StatusText = this.Job().GetRefusalText("", false);
                 return procesoCorrecto;
             }
         }
         else {
-            if ((int)this.Job().GetRights().GetRight("") == 0) {
+            if (this.Job().GetRights().GetRight("") == ResultCode.Refused) {
                 this.StatusText = this.Job().GetRefusalText("", false);
                 return procesoCorrecto;
             }
 
-            if ((int)this.Job().GetRights().GetRight("") == 0) {
+            if (this.Job().GetRights().GetRight("") == ResultCode.Refused) {
                 this.StatusText = this.Job().GetRefusalText("", false);
                 return procesoCorrecto;
             }
         }
 
-        if ((int)this.Job().GetRights().abm() == 0) {
+        if (this.Job().GetRights().abm() == ResultCode.Refused) {
             this.StatusText = this.Job().GetRefusalText("", false);
             return procesoCorrecto;
         }
 
-        if ((int)this.Job().GetRights().aar() == 0) {
+        if (this.Job().GetRights().aar() == ResultCode.Refused) {
             this.StatusText = this.Job().GetRefusalText("", false);
             return procesoCorrecto;
         }
 
-        if ((int)this.Job().GetRights().abn() == 0) {
+        if (this.Job().GetRights().abn() == ResultCode.Refused) {
             this.StatusText = this.Job().GetRefusalText("", false);
             return procesoCorrecto;
         }
@@ -260,7 +260,7 @@ sealed class SyncWorker : SyncTaskBase {
             string[] lstCamposConsulta = {string.Format("", this.Job().GetDatabase().GetCompany().Code),
                 ""};
             fields = QueryExecutor.ParamBuilder.Join(lstCamposConsulta);
-            AccesoMotorPlus = QueryExecutor.Select((DbConnection)this.Job().GetDatabase().GetMainConnection(), "", fields, (QueryOptions)null, WhereGoup, 0, -1);
+            AccesoMotorPlus = QueryExecutor.Select(this.Job().GetDatabase().GetMainConnection(), "", fields, null, WhereGoup, 0, -1);
 
             if (AccesoMotorPlus != null) {
                 // The body runs once before MoveNext() is consulted, so a non-null cursor is treated as
@@ -295,7 +295,7 @@ sealed class SyncWorker : SyncTaskBase {
             string[] lstCamposConsulta = {string.Format("", this.Job().GetDatabase().GetCompany().Code),
                 ""};
             fields = QueryExecutor.ParamBuilder.Join(lstCamposConsulta);
-            AccesoMotorPlus = QueryExecutor.Select((DbConnection)this.Job().GetDatabase().GetMainConnection(), "", fields, (QueryOptions)null, WhereGoup, 0, -1);
+            AccesoMotorPlus = QueryExecutor.Select(this.Job().GetDatabase().GetMainConnection(), "", fields, null, WhereGoup, 0, -1);
 
             if (AccesoMotorPlus != null) {
                 do {
@@ -346,7 +346,7 @@ sealed class SyncWorker : SyncTaskBase {
             string[] lstCamposConsulta2 = {string.Format("", this.Job().GetDatabase().GetCompany().Code),
                 ""};
             fields = QueryExecutor.ParamBuilder.Join(lstCamposConsulta2);
-            AccesoMotorPlus = QueryExecutor.Select((DbConnection)this.Job().GetDatabase().GetMainConnection(), WhereAgurpadorSQLite, fields, (QueryOptions)null, WhereGoup, 0, -1);
+            AccesoMotorPlus = QueryExecutor.Select(this.Job().GetDatabase().GetMainConnection(), WhereAgurpadorSQLite, fields, null, WhereGoup, 0, -1);
 
             if (AccesoMotorPlus != null) {
                 do {
@@ -406,7 +406,7 @@ sealed class SyncWorker : SyncTaskBase {
         lstCamposConsulta[2] = "";
 
         CommandText nCampos = QueryExecutor.ParamBuilder.Join(lstCamposConsulta);
-        aCursorLista = QueryExecutor.Select((DbConnection)this.Job().GetDatabase().GetMainConnection(), aTablaConsulta, nCampos, (QueryOptions)null, (ParameterSet)null, 0, -1);
+        aCursorLista = QueryExecutor.Select(this.Job().GetDatabase().GetMainConnection(), aTablaConsulta, nCampos, null, null, 0, -1);
 
         if (aCursorLista != null) {
             aUltimoListaConsultada = 0;
