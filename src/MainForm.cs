@@ -126,9 +126,9 @@ internal sealed class MainForm : Form
         grid.dgwMain.DataSource = bindingSource;
         // The three counts run the same filter with status 1, 2 and 3, matching the approved,
         // cancelled and converted legend labels. Each Select scans the whole table.
-        var approvedCount = GetContext().Data.Tables[ResourceStrings.ye(1574682942)].Select(string.Format(ResourceStrings.ye(1574644993), 1)).Length;
-        var canceledCount = GetContext().Data.Tables[ResourceStrings.ye(1574682942)].Select(string.Format(ResourceStrings.ye(1574644993), 2)).Length;
-        var convertedCount = GetContext().Data.Tables[ResourceStrings.ye(1574682942)].Select(string.Format(ResourceStrings.ye(1574644993), 3)).Length;
+        var approvedCount = GetContext().Data.Tables[ResourceStrings.ye(1574682942)].Select(string.Format(ResourceStrings.ye(1574644993), (int)RowStatus.Aprovado)).Length;
+        var canceledCount = GetContext().Data.Tables[ResourceStrings.ye(1574682942)].Select(string.Format(ResourceStrings.ye(1574644993), (int)RowStatus.Cancelado)).Length;
+        var convertedCount = GetContext().Data.Tables[ResourceStrings.ye(1574682942)].Select(string.Format(ResourceStrings.ye(1574644993), (int)RowStatus.ConvertidoPedido)).Length;
 
         approvedCountLabel.Text = approvedCount.ToString();
         canceledCountLabel.Text = canceledCount.ToString();

@@ -138,7 +138,7 @@ internal sealed partial class ReportForm : Form
 		// The stored period is cast straight to ReportPeriod; 0 is used when nothing is stored. It
 		// must run after LoadHistorySummery because LoadHistoryDetails writes into the column
 		// created there.
-		DisplayInBottomSales((ReportPeriod)(int)GetContext().GetMainForm().GetSettings().GetValue("mPeriod",ValueKind.Integer,0));
+		DisplayInBottomSales((ReportPeriod)(int)GetContext().GetMainForm().GetSettings().GetValue("mPeriod",ValueKind.Integer,(int)ReportPeriod.All));
 		return true;
 	}
 	#endregion

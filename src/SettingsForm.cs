@@ -88,7 +88,7 @@ internal sealed class SettingsForm : Form
 		// The date-order check applies only when trend is on and the first range entry (index 0)
 		// is chosen; other ranges get their dates from ComputeRange below, so the picker values
 		// are ignored and not validated.
-		if (showTrendCheckBox.Checked && rangeComboBox.SelectedIndex == 0)
+		if (showTrendCheckBox.Checked && rangeComboBox.SelectedIndex == (int)DateRange.Custom)
 		{
 			// Compares calendar days only, so a start and end on the same day with different times
 			// pass.
