@@ -31,13 +31,13 @@ internal sealed class SettingStore
     {
         switch (kind)
         {
-            case ValueKind.Bool:
+            case ValueKind.Boolean:
                 settings.SetValue(section, key, (bool)value, true);
                 break;
-            case ValueKind.Int:
+            case ValueKind.Integer:
                 settings.SetValue(section, key, (int)value, true);
                 break;
-            case ValueKind.String:
+            case ValueKind.Text:
                 settings.SetValue(section, key, (string)value, true);
                 break;
         }
@@ -52,13 +52,13 @@ internal sealed class SettingStore
         object result = null;
         switch (kind)
         {
-            case ValueKind.Bool:
+            case ValueKind.Boolean:
                 result = settings.GetValue(section, key, (bool)defaultValue);
                 break;
-            case ValueKind.Int:
+            case ValueKind.Integer:
                 result = settings.GetValue(section, key, (int)defaultValue);
                 break;
-            case ValueKind.String:
+            case ValueKind.Text:
                 result = settings.GetValue(section, key, (string)defaultValue);
                 break;
         }

@@ -1,12 +1,9 @@
 /// <summary>
-/// The type of a stored setting. Both vocabularies name the same three values.
+/// The type of a stored setting.
 /// </summary>
 internal enum ValueKind
 {
-    Bool = 0,
-    Int = 1,
-    String = 2,
-    Boolean = Bool,
-    Integer = Int,
-    Text = String
+    Boolean = 0,
+    Integer = 1,
+    Text = 2
 }
